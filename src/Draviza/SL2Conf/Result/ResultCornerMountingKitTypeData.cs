@@ -1,0 +1,117 @@
+using System;
+
+using Draviza.Translation;
+
+using Draviza.SL2Conf.Product;
+
+/// <summary>
+/// Summary description for ResultCornerMountingKitTypeData.
+/// </summary>
+namespace Draviza.SL2Conf.Result
+{
+	/// <summary>
+	/// One bill-of-materials line for corner mounting kits: a count with the product it refers to.
+	/// </summary>
+	public class ResultCornerMountingKitTypeData
+	{
+		#region Properties
+		private int _iCount;
+		public int iCount
+		{
+			get { return _iCount; }
+			set { _iCount = value; }
+		}
+
+
+		/// <summary>
+		/// The initializer is replaced by whatever the constructor passes, which can be null; the
+		/// getters below check for that.
+		/// </summary>
+		private ProductSystemMountingKitTypeData _ProductSystemMountingKitType = new ProductSystemMountingKitTypeData();
+		public ProductSystemMountingKitTypeData ProductSystemMountingKitType
+		{
+			get { return _ProductSystemMountingKitType; }
+			set { _ProductSystemMountingKitType = value; }
+		}
+		#endregion
+		#region Constructors
+		public ResultCornerMountingKitTypeData(int iCount, ProductSystemMountingKitTypeData ProductSystemMountingKitType)
+		{
+			this.iCount = iCount;
+			this.ProductSystemMountingKitType = ProductSystemMountingKitType;
+		}
+		#endregion
+
+		/// <summary>
+		/// Returns the product sID as the article number, or an empty string when no product is
+		/// set.
+		/// </summary>
+		public string GetSapNumber()
+		{
+			string sRetValue = System.String.Empty;
+
+			try
+			{
+				if (ProductSystemMountingKitType != null)
+				{
+					sRetValue = ProductSystemMountingKitType.sID;
+				}
+			}
+			catch (Exception err)
+			{
+				throw err;
+			}
+
+			return sRetValue;
+		}
+
+		public string GetSapDescription()
+		{
+			string sRetValue = System.String.Empty;
+
+			try
+			{
+				if (ProductSystemMountingKitType != null)
+				{
+					sRetValue = ProductSystemMountingKitType.sName;
+				}
+			}
+			catch (Exception err)
+			{
+				throw err;
+			}
+
+			return sRetValue;
+		}
+
+		/// <summary>
+		/// The untranslated name is passed as both key and fallback, so a name without a
+		/// translation is returned as it stands.
+		/// </summary>
+		public string GetDescription()
+		{
+			string sRetValue = System.String.Empty;
+
+			try
+			{
+				if (ProductSystemMountingKitType != null)
+				{
+					// A new translation object is built for the "Products" section on every call.
+					TranslationData transl = new TranslationData("Products");
+					sRetValue = transl.Translate(GetSapDescription(), GetSapDescription());
+				}
+			}
+			catch (Exception err)
+			{
+				throw err;
+			}
+
+			return sRetValue;
+		}
+
+		[System.Diagnostics.Conditional("DEBUG")]
+		public void _Debug()
+		{
+		}
+	}
+}
