@@ -6,19 +6,14 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using Draviza.Translation;
 using Draviza.SL2Conf;
-using Draviza.SL2Conf.IO;
 using Draviza.SL2Conf.Data;
 using Draviza.SL2Conf.Product;
 using Draviza.SL2Conf.Calculation;
 using Draviza.SL2Conf.Result;
-using Draviza.Win.UltraTree;
 using Infragistics.Win.UltraWinDock;
 using SL2Conf;
 using SL2Conf.Data;
-using SL2Conf.Calculation;
 using SL2Conf.Result;
-using SL2Conf.Forms;
-using SL2Conf.Controls;
 using Infragistics.Win;
 
 namespace Draviza.SL2Conf

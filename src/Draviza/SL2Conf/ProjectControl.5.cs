@@ -9,15 +9,8 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
-using Draviza.SL2Conf.Forms;
 using Draviza.Translation;
-using Draviza.Data.Xml;
-using Draviza.Data.Xml.Tree;
 using Draviza.SL2Conf.Data;
-using Draviza.Controls;
-using Draviza.Products;
-using Draviza.Win.Forms.DocumentManager;
-using Draviza.Bin;
 using RootData = Draviza.SL2Conf.Data.RootData;
 
 namespace Draviza.SL2Conf
@@ -138,7 +131,7 @@ namespace Draviza.SL2Conf
 
                 if ( nodeParent != null )
                 {
-                    RootData rootData = nodeSelected.Data.objValue as RootData;
+                    RootData rootData = ((UltraTreeNodeData)nodeSelected).objValue as RootData;
 
                     if ( rootData != null )
                     {
@@ -304,7 +297,7 @@ namespace Draviza.SL2Conf
 
                 if ( nodeParent != null )
                 {
-                    ProjectData projectData = nodeSelected.Data.objValue as ProjectData;
+                    ProjectData projectData = ((UltraTreeNodeData)nodeSelected).objValue as ProjectData;
 
                     if ( projectData != null )
                     {
@@ -443,8 +436,8 @@ namespace Draviza.SL2Conf
 
                     if ( nodeRoot != null && nodeProject != null )
                     {
-                        RootData rootData = nodeRoot.Data.objValue as RootData;
-                        ProjectData projectData = nodeSelected.Data.objValue as ProjectData;
+                        RootData rootData = ((UltraTreeNodeData)nodeRoot).objValue as RootData;
+                        ProjectData projectData = ((UltraTreeNodeData)nodeSelected).objValue as ProjectData;
 
                         if ( rootData != null && projectData != null )
                         {
@@ -499,8 +492,8 @@ namespace Draviza.SL2Conf
 
                     if ( nodeProject != null && nodeArea != null )
                     {
-                        ProjectData projectData = nodeProject.Data.objValue as ProjectData;
-                        AreaData areaData = nodeArea.Data.objValue as AreaData;
+                        ProjectData projectData = ((UltraTreeNodeData)nodeProject).objValue as ProjectData;
+                        AreaData areaData = ((UltraTreeNodeData)nodeArea).objValue as AreaData;
 
                         if ( projectData != null && areaData != null )
                         {
@@ -533,8 +526,8 @@ namespace Draviza.SL2Conf
 
                 if ( nodeArea != null && nodeSingleLuminaires != null )
                 {
-                    AreaData AreaData = nodeArea.Data.objValue as AreaData;
-                    Data.SingleLuminairesData objSingleLuminairesData = nodeSingleLuminaires.Data.objValue as Data.SingleLuminairesData;
+                    AreaData AreaData = ((UltraTreeNodeData)nodeArea).objValue as AreaData;
+                    Data.SingleLuminairesData objSingleLuminairesData = ((UltraTreeNodeData)nodeSingleLuminaires).objValue as Data.SingleLuminairesData;
 
                     if ( AreaData != null && objSingleLuminairesData != null )
                     {
@@ -629,8 +622,8 @@ namespace Draviza.SL2Conf
 
                 if ( nodeArea != null && nodeSystemLuminaires != null )
                 {
-                    AreaData AreaData = nodeArea.Data.objValue as AreaData;
-                    Data.SystemLuminairesData objSystemLuminairesData = nodeSystemLuminaires.Data.objValue as Data.SystemLuminairesData;
+                    AreaData AreaData = ((UltraTreeNodeData)nodeArea).objValue as AreaData;
+                    Data.SystemLuminairesData objSystemLuminairesData = ((UltraTreeNodeData)nodeSystemLuminaires).objValue as Data.SystemLuminairesData;
 
                     if ( AreaData != null && objSystemLuminairesData != null )
                     {
@@ -726,8 +719,8 @@ namespace Draviza.SL2Conf
 
                 if ( nodeArea != null && nodeSystemLuminaires != null )
                 {
-                    AreaData AreaData = nodeArea.Data.objValue as AreaData;
-                    Data.SystemLuminairesData objSystemLuminairesData = nodeSystemLuminaires.Data.objValue as Data.SystemLuminairesData;
+                    AreaData AreaData = ((UltraTreeNodeData)nodeArea).objValue as AreaData;
+                    Data.SystemLuminairesData objSystemLuminairesData = ((UltraTreeNodeData)nodeSystemLuminaires).objValue as Data.SystemLuminairesData;
 
                     if ( AreaData != null && objSystemLuminairesData != null )
                     {
@@ -831,9 +824,9 @@ namespace Draviza.SL2Conf
 
                     if ( nodeArea != null && nodeSingleLuminaires != null && nodeSingleLuminaire != null )
                     {
-                        AreaData AreaData = nodeArea.Data.objValue as AreaData;
-                        Data.SingleLuminairesData objSingleLuminairesData = nodeSingleLuminaires.Data.objValue as Data.SingleLuminairesData;
-                        Data.SingleLuminaireDataBase singleLuminaireData = nodeSingleLuminaire.Data.objValue as Data.SingleLuminaireDataBase;
+                        AreaData AreaData = ((UltraTreeNodeData)nodeArea).objValue as AreaData;
+                        Data.SingleLuminairesData objSingleLuminairesData = ((UltraTreeNodeData)nodeSingleLuminaires).objValue as Data.SingleLuminairesData;
+                        Data.SingleLuminaireDataBase singleLuminaireData = ((UltraTreeNodeData)nodeSingleLuminaire).objValue as Data.SingleLuminaireDataBase;
 
                         if ( AreaData != null && objSingleLuminairesData != null && singleLuminaireData != null )
                         {
@@ -865,9 +858,9 @@ namespace Draviza.SL2Conf
 
                 if (nodeArea != null && nodeSingleLuminaires != null && nodeSingleLuminaire != null)
                 {
-                    AreaData AreaData = nodeArea.Data.objValue as AreaData;
-                    Data.SingleLuminairesData objSingleLuminairesData = nodeSingleLuminaires.Data.objValue as Data.SingleLuminairesData;
-                    Data.SingleLuminaireDataBase singleLuminaireData = nodeSingleLuminaire.Data.objValue as Data.SingleLuminaireDataBase;
+                    AreaData AreaData = ((UltraTreeNodeData)nodeArea).objValue as AreaData;
+                    Data.SingleLuminairesData objSingleLuminairesData = ((UltraTreeNodeData)nodeSingleLuminaires).objValue as Data.SingleLuminairesData;
+                    Data.SingleLuminaireDataBase singleLuminaireData = ((UltraTreeNodeData)nodeSingleLuminaire).objValue as Data.SingleLuminaireDataBase;
 
                     if (AreaData != null && objSingleLuminairesData != null && singleLuminaireData != null )
                     {
@@ -915,9 +908,9 @@ namespace Draviza.SL2Conf
 
                     if ( nodeArea != null && nodeSystemLuminaires != null && nodeSystemLuminaire != null )
                     {
-                        AreaData AreaData = nodeArea.Data.objValue as AreaData;
-                        Data.SystemLuminairesData objSystemLuminairesData = nodeSystemLuminaires.Data.objValue as Data.SystemLuminairesData;
-                        Data.SystemLuminaireBaseData systemLuminaireData = nodeSystemLuminaire.Data.objValue as Data.SystemLuminaireBaseData;
+                        AreaData AreaData = ((UltraTreeNodeData)nodeArea).objValue as AreaData;
+                        Data.SystemLuminairesData objSystemLuminairesData = ((UltraTreeNodeData)nodeSystemLuminaires).objValue as Data.SystemLuminairesData;
+                        Data.SystemLuminaireBaseData systemLuminaireData = ((UltraTreeNodeData)nodeSystemLuminaire).objValue as Data.SystemLuminaireBaseData;
 
                         if ( AreaData != null && objSystemLuminairesData != null && systemLuminaireData != null )
                         {

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Draviza.Translation;
 using System.Xml.Serialization;
 using SL2Conf.Properties;
-using Draviza.IO;
-using SL2Conf.Coop;
 using System.Collections.Generic;
 using Draviza.SL2Conf;
 using Draviza.SL2Conf.Data;

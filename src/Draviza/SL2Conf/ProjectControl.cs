@@ -7,14 +7,12 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 
 using Draviza;
-using Draviza.Calculation;
 using Draviza.Translation;
 
 namespace Draviza.SL2Conf
 {
 	public partial class ProjectControl : System.Windows.Forms.UserControl
 	{
-		private System.ComponentModel.IContainer components;
 		private Infragistics.Win.UltraWinTree.UltraTree tvProject;
 		private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ToolbarManager;
 		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ProjectControl_Toolbars_Dock_Area_Left;
@@ -22,27 +20,22 @@ namespace Draviza.SL2Conf
 		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ProjectControl_Toolbars_Dock_Area_Top;
 		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ProjectControl_Toolbars_Dock_Area_Bottom;
 
-		// Events
-		public static event TreeNodeSelectedHandler TreeNodeSelected;
-		/// <summary>
-		/// Like TreeNodeSelected, these events are static, so every ProjectControl instance raises
-		/// them to the same subscribers, and each subscriber stays referenced until it
-		/// unsubscribes, even after the control is disposed.
-		/// </summary>
-		public static event TreeNodeNameChangedHandler TreeNodeNameChanged;
-		public static event FileNameChangedHandler FileNameChanged;
-		public static event BasedProjectDataHandler BasedProjectData;
-		public static event EnableMainMenuItemsHandler EnableMainMenuItems;
-		public static event SystemChannelMontageTemplateHandler SystemChannelMontageTemplate;
-		public static event SystemLuminaireEmergencyTemplateHandler SystemLuminaireEmergencyTemplate;
-		public static event CornerLuminaireEmergencyTemplateHandler CornerLuminaireEmergencyTemplate;
-		public static event ShowUnConfiguredMessageHandler ShowUnConfiguredMessage;
-		public static event PrintResultDataHandler PrintResultData;
-		public static event PrintResultsDataHandler PrintResultsData;
-		public static event ExportResultDataHandler ExportResultData;
-		public static event ExportResultsDataHandler ExportResultsData;
-		public static event TranslateResultDataHandler TranslateResultData;
-		public static event TranslateResultsDataHandler TranslateResultsData;
+		// Backing fields of the static events declared in ProjectControl.2.cs
+		private static TreeNodeSelectedHandler p;
+		private static TreeNodeNameChangedHandler q;
+		private static FileNameChangedHandler r;
+		private static BasedProjectDataHandler s;
+		private static EnableMainMenuItemsHandler t;
+		private static SystemChannelMontageTemplateHandler u;
+		private static SystemLuminaireEmergencyTemplateHandler v;
+		private static CornerLuminaireEmergencyTemplateHandler w;
+		private static ShowUnConfiguredMessageHandler x;
+		private static PrintResultDataHandler y;
+		private static PrintResultsDataHandler z;
+		private static ExportResultDataHandler aa;
+		private static ExportResultsDataHandler ab;
+		private static TranslateResultDataHandler ac;
+		private static TranslateResultsDataHandler ad;
 		
 		public bool bModified = false;
 

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using Draviza.SL2Conf.Data;
 using Draviza.SL2Conf.Product;
-using Draviza.SL2Conf.Export;
 using Draviza.Translation;
 
 namespace Draviza.SL2Conf

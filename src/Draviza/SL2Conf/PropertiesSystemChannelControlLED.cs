@@ -8,7 +8,6 @@ using System.Threading;
 
 using Draviza.SL2Conf.Product;
 using Draviza.SL2Conf.Data;
-using Draviza.SL2Conf.Project;
 using Draviza.Translation;
 using SL2Conf.Product;
 using SL2Conf.Data;

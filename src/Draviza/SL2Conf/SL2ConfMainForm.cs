@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Threading;
-using Draviza.ToolsU;
 using Draviza.Translation;
 using Draviza.SL2Conf.Data;
 

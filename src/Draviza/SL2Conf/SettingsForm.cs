@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Design;
 using System.Windows.Forms;
 
-using Draviza.Toolbars;
 using Draviza.Translation;
 
 

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDock;
-using System.ExceptionServices;
 
 namespace Draviza.SL2Conf {
 	public class StartupForm : System.Windows.Forms.Form {

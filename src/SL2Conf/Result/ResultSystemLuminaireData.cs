@@ -1139,7 +1139,7 @@ namespace SL2Conf.Result
               ProductSystemChannelLedData psc = ProductRoot.GetProductSystemChannel(SystemChannel) as ProductSystemChannelLedData;
               if (psc != null)
               {
-                string sLightColor = ((SystemChannelDataLED)SystemChannel).LightColor;
+                string sLightColor = ((SystemChannelDataLED)SystemChannel).LightColor.LightColor;
                 // One wiring per system bar of the channel product, times channel count and
                 // luminaire count. sLightColor is not used in the calculation.
                 this.AddResultSystemWiringType(new ResultSystemWiringTypeData(SystemLuminaire.iCount * SystemChannel.iCount * psc.SystemBarCount, 0, defaultSystemWiringLed));

@@ -296,7 +296,7 @@ namespace Draviza.Common.Automation
 				// 0, becomes UNSUPPORTED.
 				switch (iLanguageId)
 				{
-					case (int)EnumExcelLanguageId.Deutsch:
+					case (int)EnumExcelLanguageId.German:
 						{
 							sLanguage = sLanguageStringGerman;
 							break;

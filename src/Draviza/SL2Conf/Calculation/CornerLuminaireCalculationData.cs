@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-using Draviza.SL2Conf.Base;
 using Draviza.SL2Conf.Product;
 using SL2Conf.Product;
 

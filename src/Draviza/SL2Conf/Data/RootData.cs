@@ -14,7 +14,6 @@ using Draviza.Translation ;
 using SL2Conf.Data ;
 using Draviza.SL2Conf ;
 using Draviza.SL2Conf.Product;
-using Draviza.NumberTool;
 
 using SL2Conf ;
 using SL2Conf.Product;

@@ -2,7 +2,6 @@ namespace Draviza.SL2Conf.Product
 {
 #region using(s)
 using System;
-using Draviza.SL2Conf.Components.Object;
 using System.Diagnostics;
 #endregion
 

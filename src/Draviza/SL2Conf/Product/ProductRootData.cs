@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Collections.ObjectModel;
 
 using Draviza.SL2Conf.Data;
-using Draviza.SL2Conf.Utils;
 using SL2Conf.Product;
 namespace Draviza.SL2Conf.Product
 {

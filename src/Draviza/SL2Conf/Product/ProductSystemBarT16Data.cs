@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SL2Conf.Product;
-using SL2Conf.Language;
 
 namespace Draviza.SL2Conf.Product
 {

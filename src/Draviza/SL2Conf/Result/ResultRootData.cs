@@ -6,10 +6,6 @@ namespace Draviza.SL2Conf.Result
 
     using Draviza.Common;
     using Draviza.Translation;
-    using Draviza.Common.Digit;
-    using Draviza.Common.File;
-    using Draviza.Common.String;
-    using Draviza.Common.Math;
     using Draviza.SL2Conf;
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 
-using Draviza.Data;
 using Draviza.SL2Conf.Product;
 
 using System.Xml.Serialization;
