@@ -61,8 +61,9 @@ namespace Draviza.Common.Automation
             try
             {
                 // Null fields are skipped, so Release and CloseWorkbook can be called whatever
-                // subset of objects was created.
-                if (obj != null)
+                // subset of objects was created. Objects that are not COM objects (the stand-in)
+                // need no release.
+                if (obj != null && Marshal.IsComObject(obj))
                 {
                     Marshal.ReleaseComObject(obj);
                 }
@@ -86,7 +87,19 @@ namespace Draviza.Common.Automation
         {
             try
             {
-                objApplication = Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
+                Type typeApplication;
+                try
+                {
+                    typeApplication = Type.GetTypeFromProgID("Excel.Application");
+                }
+                catch (NotImplementedException)
+                {
+                    // This runtime has no COM activation (Mono): the stand-in answering to the
+                    // ProgID is created instead.
+                    typeApplication = Array.Find(Assembly.Load("Excel.StandIn").GetExportedTypes(),
+                      t => Marshal.GenerateProgIdForType(t) == "Excel.Application");
+                }
+                objApplication = Activator.CreateInstance(typeApplication);
             }
             catch (Exception exc)
             {
