@@ -63,7 +63,6 @@ namespace Infragistics.Win.UltraWinToolbars
             foreach (var item in items)
             {
                 item.Text = caption;
-                item.ToolTipText = caption == null ? null : caption.Replace("&", "");
                 item.Enabled = enabled;
                 item.Visible = visible;
                 var menuItem = item as ToolStripMenuItem;
@@ -124,8 +123,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class UltraToolbar
     {
-        public UltraToolbar(string key) { Key = key; }
-        internal string Key { get; }
+        public UltraToolbar(string key) { }
         public int DockedColumn { get; set; }
         public int DockedRow { get; set; }
         public bool IsMainMenuBar { get; set; }

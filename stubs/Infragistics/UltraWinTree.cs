@@ -52,8 +52,15 @@ namespace Infragistics.Win.UltraWinTree
         public int Count { get { return nodes.Count; } }
         public UltraTreeNode this[int index] { get { return (UltraTreeNode)nodes[index].Tag; } }
 
-        public UltraTreeNode Add(UltraTreeNode node) { nodes.Add(node.Node); node.Attached(); return node; }
-        public void Insert(int index, UltraTreeNode node) { nodes.Insert(index, node.Node); node.Attached(); }
+        public UltraTreeNode Add(UltraTreeNode node) { Insert(nodes.Count, node); return node; }
+
+        /// <summary>A key may occur only once among the nodes of one collection.</summary>
+        public void Insert(int index, UltraTreeNode node)
+        {
+            if (!string.IsNullOrEmpty(node.Key) && nodes.ContainsKey(node.Key)) throw new ArgumentException("Key already exists: " + node.Key);
+            nodes.Insert(index, node.Node);
+            node.Attached();
+        }
         public void Remove(UltraTreeNode node) { Change(() => nodes.Remove(node.Node)); }
         public void Clear() { Change(nodes.Clear); }
 
@@ -151,8 +158,9 @@ namespace Infragistics.Win.UltraWinTree
 
             view.AfterSelect += (s, e) =>
             {
-                Console.WriteLine("TRACE view.AfterSelect " + e.Node?.Text + " " + e.Action + " syncing=" + syncing + "\n" + Environment.StackTrace);
                 if (syncing) return;
+                // The TreeView picks a node by itself when it gets the focus with none selected; only the user selects.
+                if (e.Action == TreeViewAction.Unknown) { Show(active); return; }
                 var node = e.Node == null ? null : (UltraTreeNode)e.Node.Tag;
                 active = node;
                 if (node != selected) { selected = node; AfterSelect?.Invoke(this, new SelectEventArgs()); }
@@ -177,9 +185,6 @@ namespace Infragistics.Win.UltraWinTree
             view.DragDrop += (s, e) => OnDragDrop(e);
             view.DragLeave += (s, e) => OnDragLeave(e);
             Controls.Add(view);
-            view.GotFocus += (s, e) => Console.WriteLine("TRACE view.GotFocus");
-            view.LostFocus += (s, e) => Console.WriteLine("TRACE view.LostFocus");
-            view.KeyUp += (s, e) => Console.WriteLine("TRACE view.KeyUp " + e.KeyCode);
         }
 
         public TreeNodesCollection Nodes { get; }
