@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using System.Xml.Xsl;
 using Draviza.SL2Conf.Data;
 using Draviza.SL2Conf.Product;
 using Draviza.SL2Conf.Result;
@@ -44,6 +48,135 @@ namespace SL2Conf.Tests
             Single.ReflectorType = Products.GetProductSingleReflectorType(sReflector);
             Single.SupplyCableType = Products.GetProductSingleSupplyCableType(sCable);
             return Single;
+        }
+
+        // The steps PropertiesResultControl.CreateResultReport takes for the Result node of the
+        // project's first area. The panel itself first copies its style files from
+        // Application.StartupPath, which under the test host is the SDK's folder.
+        private static ResultRootData PartsListOfFirstArea(RootData Root, ProductRootData Products)
+        {
+            ProjectData Project = Root.GetProject(0);
+            AreaData Area = Project.GetArea(0);
+            ResultProjectData ResultProject = new ResultProjectData(Project.sName, Project.sDescription, Project.sCustomer, Project.sContact, Project.sEditor, Project.sPhone, Project.sFax, Project.sEmail);
+            ResultAreaData ResultArea = new ResultAreaData(Area.sName);
+            ResultArea.CalculateSingleLuminaireVIVAs(Area.SingleLuminaires, Products);
+            ResultArea.CalculateSingleLuminaireVIVADummys(Area.SingleLuminaires, Products);
+            ResultArea.CalculateSingleReflectorTypes(Area.SingleLuminaires, Products);
+            ResultArea.CalculateSingleMontageTypes(Area.SingleLuminaires, Products);
+            ResultArea.CalculateSingleSupplyCableTypes(Area.SingleLuminaires, Products);
+            foreach (SystemLuminaireBaseData Luminaire in Area.SystemLuminaires)
+            {
+                int iEmgCount = Luminaire.iEmgCount;
+                Result.ResultSystemLuminaireData ResultSystem = new Result.ResultSystemLuminaireData(Luminaire.sName);
+                ResultSystem.CalculateSystemChannels(Luminaire, Products);
+                ResultSystem.CalculateSystemBarVIVAs(Luminaire, Products, ref iEmgCount);
+                ResultSystem.CalculateSystemBarVIVADummys(Luminaire, Products, ref iEmgCount);
+                ResultSystem.CalculateSystemReflectorTypes(Luminaire, Products);
+                ResultSystem.CalculateSystemMontageTypes(Luminaire, Products);
+                if (!(Luminaire is Data.SystemLuminaireDataLED)) ResultSystem.CalculateSystemConnectorTypes(Luminaire, Products);
+                ResultSystem.CalculateSystemEndSetTypes(Luminaire, Products);
+                ResultSystem.CalculateSystemSupplyCableTypes(Luminaire, Products);
+                ResultSystem.CalculateSystemWiringTypes(Luminaire, Products);
+                ResultArea.AddResultSystemLuminaire(ResultSystem);
+            }
+            foreach (Data.CornerLuminaireBaseData Corner in Area.CornerLuminaires)
+            {
+                // The project holds L-shaped corners only (form type 0).
+                ResultCornerLuminaireData ResultCorner = new ResultCornerLuminaireData(Corner.sName, Corner.iFormType, "FormType1.bmp", new[] { "Leg A", "Leg B", "", "" });
+                CornerLuminaireT16Data CornerT16 = Corner as CornerLuminaireT16Data;
+                ResultCorner.CalculateCornerChannels(Corner, Products);
+                if (CornerT16 != null)
+                {
+                    ResultCorner.CalculateCornerBarVIVAs(CornerT16, Products);
+                    ResultCorner.CalculateCornerBarVIVADummys(CornerT16, Products);
+                    ResultCorner.CalculateCornerWiringTypes(CornerT16, Products);
+                }
+                else ResultCorner.CalculateCornerWiringTypes((Data.CornerLuminaireLedData)Corner, Products);
+                ResultCorner.CalculateCornerReflectorTypes(Corner, Products);
+                ResultCorner.CalculateCornerConnectorTypes(Corner, Products);
+                ResultCorner.CalculateCornerEndSetTypes(Corner, Products);
+                ResultCorner.CalculateCornerMontageTypes(Corner, Products);
+                Corner.SpreadEmgsToLegs();
+                foreach (SystemLuminaireBaseData Leg in Corner.SystemLuminaires)
+                {
+                    int iEmgCount = Leg.iEmgCount;
+                    ResultCorner.CalculateSystemChannels(Corner, Leg, Products);
+                    ResultCorner.CalculateSystemBarVIVAs(Corner, Leg, Products, ref iEmgCount);
+                    ResultCorner.CalculateSystemBarVIVADummys(Corner, Leg, Products, ref iEmgCount);
+                    if (CornerT16 != null)
+                    {
+                        ResultCorner.CalculateSystemReflectorTypes(CornerT16, Leg, Products);
+                        ResultCorner.CalculateSystemWiringTypes(CornerT16, Leg, Products);
+                    }
+                    else ResultCorner.CalculateSystemWiringTypes((Data.CornerLuminaireLedData)Corner, Leg, Products);
+                    ResultCorner.CalculateSystemConnectorType(Corner, Leg, Products);
+                    ResultCorner.CalculateSystemMontageTypes(Corner, Leg, Products);
+                }
+                Corner.ResetEmgsToLegs();
+                ResultCorner.CalculateCornerSupplyCableTypes(Corner, Products);
+                ResultArea.AddResultCornerLuminaire(ResultCorner);
+            }
+            ResultArea.SummarizeSingleLuminaireVIVAs();
+            ResultArea.SummarizeSingleLuminaireVIVADummys();
+            ResultArea.SummarizeChannels();
+            ResultArea.SummarizeBarVIVAs();
+            ResultArea.SummarizeBarVIVADummys();
+            ResultArea.SummarizeReflectorTypes();
+            ResultArea.SummarizeConnectorTypes();
+            ResultArea.SummarizeEndSetTypes();
+            ResultArea.SummarizeSupplyCableTypes();
+            ResultArea.SummarizeWiringTypes();
+            ResultArea.SummarizeMountingKitTypes();
+            ResultArea.SummarizeBracketTypes();
+            ResultArea.SummarizeSuspensionTypes();
+            ResultProject.AddResultArea(ResultArea);
+            ResultRootData ResultRoot = new ResultRootData();
+            ResultRoot.AddResultProject(ResultProject);
+            return ResultRoot;
+        }
+
+        // Saved by the program: one area with a T16 and an LED single luminaire, system
+        // luminaire and L-shaped corner luminaire.
+        private static string ConfiguredProject([CallerFilePath] string sSource = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(sSource), "ResultTests.sl2");
+        }
+
+        private static string Totals(IEnumerable<XElement> Items)
+        {
+            return string.Join(" ", Items.GroupBy(Item => (string)Item.Element("SapNumber")).OrderBy(Group => Group.Key, StringComparer.Ordinal)
+                .Select(Group => Group.Key + "x" + Group.Sum(Item => (int)Item.Element("Count"))));
+        }
+
+        [Fact]
+        public void PartsListOfConfiguredLuminairesSumsThemUpAndTheXslShowsIt()
+        {
+            ProductRootData Products = Catalogue();
+            RootData Root = new RootData();
+            Root.LoadSL2(ConfiguredProject(), Products);
+            string sPartsList = Path.Combine(Path.GetTempPath(), "ResultTests.xml");
+            PartsListOfFirstArea(Root, Products).SaveXml(sPartsList);
+
+            XElement Area = XDocument.Load(sPartsList).Descendants("Area").Single();
+            Assert.Equal("41000001x3 41100001x2", Rows(Area.Element("SingleLuminaires").Elements("Item").Take(2), Item => (string)Item.Element("SapNumber"), Item => (int)Item.Element("Count")));
+            Assert.Equal(new[] { "System Luminaire T16 1", "System Luminaire LED 2" }, Area.Descendants("SystemLuminaire").Select(Luminaire => (string)Luminaire.Attribute("Name")));
+            Assert.Equal(new[] { "FormType1.bmp Leg A Leg B", "FormType1.bmp Leg A Leg B" },
+                Area.Descendants("CornerLuminaire").Select(Luminaire => string.Join(" ", (string)Luminaire.Attribute("Image"), (string)Luminaire.Attribute("Leg0"), (string)Luminaire.Attribute("Leg1"))));
+            // The area summary holds every article of the area once, with the count of all its
+            // single, system, corner and leg rows together.
+            List<XElement> Parts = Area.Elements().Where(Section => Section.Name != "SummaryArea").Descendants("Item").ToList();
+            List<XElement> Summary = Area.Element("SummaryArea").Elements("Item").ToList();
+            Assert.Equal(Totals(Parts), Totals(Summary));
+            Assert.Equal(Summary.Count, Summary.Select(Item => (string)Item.Element("SapNumber") + (string)Item.Element("SapDescription")).Distinct().Count());
+            Assert.Contains("44000401x10", Totals(Summary));
+
+            XslCompiledTransform Xsl = new XslCompiledTransform();
+            Xsl.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Slotlight.xsl"));
+            StringWriter Html = new StringWriter();
+            Xsl.Transform(sPartsList, null, Html);
+            Assert.Equal(Parts.Count + Summary.Count, Regex.Matches(Html.ToString(), "<td class=\"count\">").Count);
+            Assert.Contains("<h3>Entire Area Element(s)</h3>", Html.ToString());
+            Assert.Contains("<img class=\"form\" src=\"FormType1.bmp\"", Html.ToString());
         }
 
         [Fact]

@@ -388,6 +388,12 @@ namespace Draviza.SL2Conf
 						{
 							v(this,new SystemLuminaireEventArgs(slData));
 						}	
+
+						// Clears the corner emergency count of an earlier selection.
+						if(w!=null)
+						{
+							w(this,null);
+						}
 					}
 	
 					CornerLuminaireBaseData clData=(unt.Parent as UltraTreeNodeData).objValue as CornerLuminaireBaseData;
@@ -418,6 +424,12 @@ namespace Draviza.SL2Conf
 						{
 							w(this,new CornerLuminaireEventArgs(clData));
 						}	
+
+						// Clears the luminaire emergency count of an earlier selection.
+						if(v!=null)
+						{
+							v(this,null);
+						}
 					}
 				}
 

@@ -517,14 +517,9 @@ namespace Draviza.SL2Conf
 
                                         foreach(SystemChannelDataBase SCDB in LLDB.SystemChannels)
                                         {
-                                            // Channel nodes are bound to clones here, not to the
-                                            // channel objects in the copied luminaire. Edits made
-                                            // through these nodes reach only the clones.
-                                            SystemChannelDataBase SCDB_New = SCDB.Clone() as SystemChannelDataBase;
-
-                                            UltraTreeNodeData UNDSCDB = new UltraTreeNodeData(SCDB_New);
-                                            UNDSCDB.Key = SCDB_New.gGuid.ToString();
-                                            UNDSCDB.Text = SCDB_New.sName;
+                                            UltraTreeNodeData UNDSCDB = new UltraTreeNodeData(SCDB);
+                                            UNDSCDB.Key = SCDB.gGuid.ToString();
+                                            UNDSCDB.Text = SCDB.sName;
 											UNDSCDB.Override.NodeAppearance = tvProject.Appearances["AppearanceNodeSystemChannel"];
                                             UNDLLDB.Nodes.Add(UNDSCDB);
                                         }
@@ -557,11 +552,9 @@ namespace Draviza.SL2Conf
                                         {
                                             foreach(SystemChannelDataBase SCDB in SLBD.SystemChannels)
                                             {
-                                                SystemChannelDataBase SCDB_New = SCDB.Clone() as SystemChannelDataBase;
-
-                                                UltraTreeNodeData UNDSCDB = new UltraTreeNodeData(SCDB_New);
-                                                UNDSCDB.Key = SCDB_New.gGuid.ToString();
-                                                UNDSCDB.Text = SCDB_New.sName;
+                                                UltraTreeNodeData UNDSCDB = new UltraTreeNodeData(SCDB);
+                                                UNDSCDB.Key = SCDB.gGuid.ToString();
+                                                UNDSCDB.Text = SCDB.sName;
 												UNDSCDB.Override.NodeAppearance = tvProject.Appearances["AppearanceNodeSystemChannel"];
                                                 UNDLLDB.Nodes.Add(UNDSCDB);
                                             }
@@ -603,10 +596,7 @@ namespace Draviza.SL2Conf
                             // The parent of a group node is taken to be the area. The cast throws
                             // if that parent is not of the tree's own node class.
                             AreaData AD = ((UltraTreeNodeData)UndDest.Parent).objValue as AreaData;
-                            // This cast allows only the T16 single-luminaire type. Any other
-                            // single luminaire gives null, and the drop does nothing even though
-                            // DragOver accepted it.
-                            SingleLuminaireDataT16 SLD_Orig = UndOrig.objValue as SingleLuminaireDataT16;
+                            SingleLuminaireDataBase SLD_Orig = UndOrig.objValue as SingleLuminaireDataBase;
 
                             if (AD != null && SLD_Orig != null)
                             {
@@ -669,7 +659,7 @@ namespace Draviza.SL2Conf
 
                                     foreach (SystemChannelDataBase SCDB in LLD.SystemChannels)
                                     {
-                                        // Unlike the area copy, these channel nodes are bound to
+                                        // As in the area copy, these channel nodes are bound to
                                         // the channels of the cloned luminaire, so renaming a
                                         // channel updates that clone.
                                         UltraTreeNodeData UNDSCDB = new UltraTreeNodeData(SCDB);

@@ -106,6 +106,7 @@ namespace Draviza.SL2Conf
                         break;
 
 
+                    case "NodeResultsCalculate":
                     case "NodeResultCalculate":
                         this.NodeResultCalculate(nodeProject);
                         break;

@@ -315,9 +315,11 @@ namespace Draviza.SL2Conf
         }
 
         /// <summary>
-        /// calculates a result
+        /// calculates a result: the active Result or Results node is handled as on selection,
+        /// which rebuilds and shows its parts list
         /// </summary>
         private void NodeResultCalculate(UltraTreeNode nodeSelected) {
+            tvProject_AfterSelect(tvProject, null);
         }
 
         //---------------------- DELETE UNCONFIGURED ELEMENT ----------------------
@@ -647,6 +649,28 @@ namespace Draviza.SL2Conf
                                         nodeSystemLuminaire.Nodes.Add(nodeSystemChannel);
                                     }
                                 }
+                                foreach(CornerLuminaireBaseData cornerLuminaireData in areaDataNew.CornerLuminaires) {
+                                    // corner Luminaires
+                                    UltraTreeNodeData nodeCornerLuminaire	= new UltraTreeNodeData(cornerLuminaireData);
+                                    nodeCornerLuminaire.Key					= cornerLuminaireData.gGuid.ToString();
+                                    nodeCornerLuminaire.Text				= cornerLuminaireData.sName;
+                                    nodeCornerLuminaire.Override.NodeAppearance  = (AppearanceBase)tvProject.Appearances["AppearanceNodeCornerLuminaire"];
+                                    nodeSystemLuminaires.Nodes.Add(nodeCornerLuminaire);
+                                    UltraTreeNodeData nodeCornerChannel	= new UltraTreeNodeData(cornerLuminaireData.CornerChannel);
+                                    nodeCornerChannel.Key				= cornerLuminaireData.CornerChannel.gGuid.ToString();
+                                    nodeCornerChannel.Text				= cornerLuminaireData.CornerChannel.sName;
+                                    nodeCornerChannel.Override.NodeAppearance  = (AppearanceBase)tvProject.Appearances["AppearanceNodeCornerChannel"];
+                                    nodeCornerLuminaire.Nodes.Add(nodeCornerChannel);
+                                    foreach(SystemLuminaireBaseData systemLuminaireData in cornerLuminaireData.SystemLuminaires) {
+                                        foreach(SystemChannelDataBase systemChannelData in systemLuminaireData.SystemChannels) {
+                                            UltraTreeNodeData nodeSystemChannel	= new UltraTreeNodeData(systemChannelData);
+                                            nodeSystemChannel.Key				= systemChannelData.gGuid.ToString();
+                                            nodeSystemChannel.Text				= systemChannelData.sName;
+                                            nodeSystemChannel.Override.NodeAppearance  = (AppearanceBase)tvProject.Appearances["AppearanceNodeSystemChannel"];
+                                            nodeCornerLuminaire.Nodes.Add(nodeSystemChannel);
+                                        }
+                                    }
+                                }
 
                                 // add nodes
                                 nodeArea.Nodes.Add(nodeSingleLuminaires);
@@ -659,6 +683,7 @@ namespace Draviza.SL2Conf
                                 tvProject.ActiveNode.Selected   = true;
                                 nodeArea.ExpandAll();
                                 nodeLastSelected = nodeArea;
+                                bModified = true;
                             }
                         }
                         else if (treeNodeActive.objValue is SingleLuminairesData) {
@@ -695,6 +720,7 @@ namespace Draviza.SL2Conf
                                 tvProject.ActiveNode.Selected   = true; 
                                 nodeSingleLuminaire.ExpandAll();
                                 nodeLastSelected = nodeSingleLuminaire;
+                                bModified = true;
                             }
                         }
                         else if (treeNodeActive.objValue is SystemLuminairesData) {
@@ -727,6 +753,7 @@ namespace Draviza.SL2Conf
                                 tvProject.ActiveNode.Selected   = true;        
                                 nodeSystemLuminaire.ExpandAll();
                                 nodeLastSelected = nodeSystemLuminaire;
+                                bModified = true;
                             }
                         }
                         // The copied node is cleared after any paste attempt, even one that added

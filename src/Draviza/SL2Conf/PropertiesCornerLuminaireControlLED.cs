@@ -256,10 +256,9 @@ namespace Draviza.SL2Conf
         {
             try
             {
-                // Only tree values of type CornerLuminaireT16Data are handled; any other value is
-                // ignored.
-                Draviza.SL2Conf.Data.CornerLuminaireT16Data CornerLuminaire = e.objTreeNodeValue as Draviza.SL2Conf.Data.CornerLuminaireT16Data;
-                if (CornerLuminaire != null)
+                // Only this panel's own corner luminaire is handled; any other value is ignored.
+                CornerLuminaireLedData CornerLuminaire = e.objTreeNodeValue as CornerLuminaireLedData;
+                if (CornerLuminaire != null && CornerLuminaire == this.CornerLuminaire)
                 {
                     this.CornerLuminaire.sName = CornerLuminaire.sName;
                     this.tbName.Text = CornerLuminaire.sName;

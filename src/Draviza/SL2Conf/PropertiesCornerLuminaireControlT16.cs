@@ -275,7 +275,7 @@ namespace Draviza.SL2Conf
             {
                 CornerLuminaireT16Data CornerLuminaire = e.objTreeNodeValue as CornerLuminaireT16Data;
 
-                if (CornerLuminaire != null)
+                if (CornerLuminaire != null && CornerLuminaire == this.CornerLuminaire)
                 {
                     this.CornerLuminaire.sName = CornerLuminaire.sName;
                     tbName.Text = CornerLuminaire.sName;

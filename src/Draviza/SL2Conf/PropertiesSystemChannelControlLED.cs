@@ -1398,9 +1398,8 @@ namespace Draviza.SL2Conf
 
             rbOptik.Items.Clear();
 
-            // Optics are filtered by the light colour stored on SystemChannel. The combo's current
-            // selection only reaches SystemChannel in btApply_Click.
-            ReadOnlyCollection<ProductSystemOptikData> systemOptiks = ProductRoot.GetProductSystemChannelOptiks(SystemChannel.LightColor);
+            // Optics are filtered by the light colour selected in the combo.
+            ReadOnlyCollection<ProductSystemOptikData> systemOptiks = ProductRoot.GetProductSystemChannelOptiks(cbLightColor.SelectedItem.DataValue as ProductLightColorTypeData);
             foreach (ProductSystemOptikData systemOptik in systemOptiks)
             {
                 ValueListItem item = new ValueListItem(systemOptik, systemOptik.ToString());

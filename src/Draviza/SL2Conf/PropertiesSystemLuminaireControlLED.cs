@@ -154,7 +154,7 @@ namespace Draviza.SL2Conf
    try
    {
     SystemLuminaireBaseData lamp = e.objTreeNodeValue as SystemLuminaireBaseData;
-    if (lamp != null)
+    if (lamp != null && lamp == this.SystemLuminaire)
     {
      this.SystemLuminaire.sName = lamp.sName;
      this.tbName.Text = lamp.sName;
@@ -244,6 +244,17 @@ namespace Draviza.SL2Conf
     {
      this.tbName.Text = this.SystemLuminaire.sName;
      this.tbCount.Value = this.SystemLuminaire.iCount;
+     // The colour comes before the lengths: its ValueChanged rebuilds the optiks, which zeroes
+     // the real length, and the optik loop below selects from the rebuilt list.
+     foreach (ValueListItem item in this.cbLightColor.Items)
+     {
+      if ((item.DataValue as ProductLightColorTypeData) == this.SystemLuminaire.LightColor)
+      {
+       this.cbLightColor.SelectedItem = item;
+       break;
+      }
+     }
+
      // The ValueChanged handlers for demand, optik and frame each clear bCalculated and zero the
      // real and expansion lengths. So the real length is set after the demand, and bCalculated is
      // set last.

@@ -155,7 +155,7 @@ namespace Draviza.SL2Conf
             try
             {
                 SystemLuminaireBaseData SystemLuminaire = e.objTreeNodeValue as SystemLuminaireBaseData;
-                if (SystemLuminaire != null)
+                if (SystemLuminaire != null && SystemLuminaire == this.SystemLuminaire)
                 {
                     this.SystemLuminaire.sName = SystemLuminaire.sName;
                     tbName.Text = SystemLuminaire.sName;

@@ -425,10 +425,13 @@ namespace Draviza.SL2Conf
                 DialogResult dlgRes = HandleModifiedProjects();
                 if (dlgRes != DialogResult.Cancel)
                 {
+                    // Clearing the name makes the next Save fall through to Save As. It is cleared
+                    // first, so the title built while the new tree is shown names no file.
+                    sFileName = String.Empty;
                     // The new project is created in the language that was last fired.
                     ProjectControl.CreateProject(Localization.iLanguageIdFired);
-                    // Clearing the name makes the next Save fall through to Save As.
-                    sFileName = String.Empty;
+                    // A new project starts unmodified, like a freshly loaded one.
+                    ProjectControl.bModified = false;
                 }
             }
 			catch (Exception)

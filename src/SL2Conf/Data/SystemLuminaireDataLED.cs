@@ -42,13 +42,19 @@ namespace SL2Conf.Data
 
 		/// <summary>
 		/// The clone is built through the default constructor, then CopyTo overwrites its end set
-		/// with the source's.
+		/// and light colour with the source's.
 		/// </summary>
 		public override Object Clone()
 		{
 			SystemLuminaireDataLED clone = new SystemLuminaireDataLED();
 			CopyTo(clone);
 			return clone;
+		}
+
+		public override void CopyTo(SystemLuminaireBaseData clone)
+		{
+			base.CopyTo(clone);
+			(clone as SystemLuminaireDataLED).LightColor = this.LightColor;
 		}
 
 		public override void AddSystemChannel(SystemChannelDataBase systemChannel)

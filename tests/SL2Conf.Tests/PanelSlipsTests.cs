@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Draviza.SL2Conf;
+using Draviza.SL2Conf.Data;
+using Draviza.SL2Conf.Product;
+using Draviza.Translation;
+using Infragistics.Win.UltraWinEditors;
+using SL2Conf.Data;
+using Xunit;
+
+namespace SL2Conf.Tests
+{
+    /// <summary>The properties panels, each on a shown form and fed by SetData as PropertiesControl feeds it.</summary>
+    [Collection("Program")]
+    public class PanelSlipsTests
+    {
+        private readonly ProductRootData Products = new ProductRootData();
+
+        public PanelSlipsTests()
+        {
+            // As the program does before any panel is made, and as ProjectControl loads the catalogue.
+            LocalizationData.Initialize(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL2Translation.xml"), "SL2Conf");
+            Products.LoadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL2ProductData.xml"));
+        }
+
+        // Shown, so each panel's Load runs and subscribes to the tree's events.
+        private static Form Show(params Control[] Panels)
+        {
+            Form Form = new Form { Width = 800, Height = 600 };
+            Form.Controls.AddRange(Panels);
+            Form.Show();
+            Application.DoEvents();
+            return Form;
+        }
+
+        private static T Find<T>(Control Panel, string sName) where T : Control
+        {
+            return (T)Panel.Controls.Find(sName, true)[0];
+        }
+
+        private static void Click(Control Panel, string sButton)
+        {
+            Find<Button>(Panel, sButton).PerformClick();
+            Application.DoEvents();
+        }
+
+        // Raises TreeNodeNameChanged (ProjectControl's private backing field q) as a channel delete raises it.
+        private static void ChannelDeleted(object Luminaire)
+        {
+            TreeNodeNameChangedHandler q = (TreeNodeNameChangedHandler)typeof(ProjectControl).GetField("q", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            q(null, new TreeNodeEventArgs(Luminaire, null, null, Luminaire));
+        }
+
+        // Deleting a channel, or the tree dropping an unconfigured one, raises TreeNodeNameChanged with the
+        // channel's luminaire (ProjectControl.6.cs). Panels showing other luminaires keep their names.
+        [Fact]
+        public void DeletingAChannelOfAnotherLuminaireKeepsTheShownLuminairesName()
+        {
+            PropertiesSystemLuminaireControlT16 SystemT16 = new PropertiesSystemLuminaireControlT16();
+            PropertiesSystemLuminaireControlLED SystemLED = new PropertiesSystemLuminaireControlLED();
+            PropertiesCornerLuminaireControlT16 CornerT16 = new PropertiesCornerLuminaireControlT16();
+            PropertiesCornerLuminaireControlLED CornerLED = new PropertiesCornerLuminaireControlLED();
+            using (Show(SystemT16, SystemLED, CornerT16, CornerLED))
+            {
+                SystemLuminaireDataT16 A = new SystemLuminaireDataT16 { sName = "A" };
+                SystemLuminaireDataLED B = new SystemLuminaireDataLED { sName = "B" };
+                CornerLuminaireT16Data C = new CornerLuminaireT16Data { sName = "C" };
+                CornerLuminaireLedData D = new CornerLuminaireLedData { sName = "D" };
+                SystemT16.SetData(A, Products);
+                SystemLED.SetData(B, Products);
+                CornerT16.SetData(C, Products);
+                CornerLED.SetData(D, Products);
+
+                foreach (object Other in new object[] { new SystemLuminaireDataT16 { sName = "E" }, new SystemLuminaireDataLED { sName = "F" },
+                                                        new CornerLuminaireT16Data { sName = "G" }, new CornerLuminaireLedData { sName = "H" } })
+                    ChannelDeleted(Other);
+
+                Assert.Equal("A B C D", string.Join(" ", A.sName, B.sName, C.sName, D.sName));
+            }
+        }
+
+        // A channel just added with "Add Channel" has no colour yet; every colour the user picks offers channels.
+        [Fact]
+        public void NewLedChannelOffersChannelsInTheColourPicked()
+        {
+            PropertiesSystemChannelControlLED Panel = new PropertiesSystemChannelControlLED();
+            using (Show(Panel))
+            {
+                Panel.SetData(new SystemChannelDataLED { sName = "Channel 2" }, Products, false);
+                UltraComboEditor Colour = Find<UltraComboEditor>(Panel, "cbLightColor");
+                Assert.True(Colour.Items.Count > 1, "the catalogue offers one LED light colour only");
+
+                Colour.SelectedIndex = 1;
+
+                Assert.NotEqual(0, Find<UltraComboEditor>(Panel, "cbChannel").Items.Count);
+            }
+        }
+
+        // Reselecting a luminaire configured in the second colour and recalculating keeps that colour.
+        [Fact]
+        public void LedSystemLuminaireIsRecalculatedInItsStoredColour()
+        {
+            PropertiesSystemLuminaireControlLED Panel = new PropertiesSystemLuminaireControlLED();
+            using (Show(Panel))
+            {
+                SystemLuminaireDataLED Luminaire = new SystemLuminaireDataLED { sName = "L" };
+                Panel.SetData(Luminaire, Products);
+                Find<UltraComboEditor>(Panel, "cbLightColor").SelectedIndex = 1;
+                Find<UltraNumericEditor>(Panel, "tbLengthDemand").Value = 3.0;
+                Click(Panel, "btCalculate");
+                Click(Panel, "btApplyCalculation");
+                string sColour = Luminaire.LightColor.LightColor;
+                Assert.NotEqual(Products.GetProductSystemLightColors()[0].LightColor, sColour);
+
+                Panel.SetData(Luminaire, Products);
+                Assert.Equal(Luminaire.nLengthReal, Convert.ToDouble(Find<UltraNumericEditor>(Panel, "tbLengthReal").Value));
+                Find<UltraNumericEditor>(Panel, "tbLengthDemand").Value = 4.0;
+                Click(Panel, "btCalculate");
+                Click(Panel, "btApplyCalculation");
+
+                Assert.Equal(sColour, Luminaire.LightColor.LightColor);
+                Assert.NotEmpty(Luminaire.SystemChannels);
+                Assert.All(Luminaire.SystemChannels, Channel => Assert.Equal(sColour, ((SystemChannelDataLED)Channel).LightColor.LightColor));
+            }
+        }
+    }
+}
