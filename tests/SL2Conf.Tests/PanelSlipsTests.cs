@@ -53,6 +53,14 @@ namespace SL2Conf.Tests
             q(null, new TreeNodeEventArgs(Luminaire, null, null, Luminaire));
         }
 
+        // Raises SystemChannelMontageTemplate (ProjectControl's private backing field u) as selecting a
+        // channel of a luminaire with more than one channel raises it, with the luminaire's channel 0.
+        private static void MontageTemplate(SystemChannelDataBase Template)
+        {
+            SystemChannelMontageTemplateHandler u = (SystemChannelMontageTemplateHandler)typeof(ProjectControl).GetField("u", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            u(null, new SystemChannelEventArgs(Template));
+        }
+
         // Deleting a channel, or the tree dropping an unconfigured one, raises TreeNodeNameChanged with the
         // channel's luminaire (ProjectControl.6.cs). Panels showing other luminaires keep their names.
         [Fact]
@@ -123,6 +131,58 @@ namespace SL2Conf.Tests
                 Assert.Equal(sColour, Luminaire.LightColor.LightColor);
                 Assert.NotEmpty(Luminaire.SystemChannels);
                 Assert.All(Luminaire.SystemChannels, Channel => Assert.Equal(sColour, ((SystemChannelDataLED)Channel).LightColor.LightColor));
+            }
+        }
+
+        // Reselecting a corner configured in the second colour with its second optic and recalculating
+        // keeps that optic.
+        [Fact]
+        public void LedCornerLuminaireIsRecalculatedWithItsStoredOptic()
+        {
+            PropertiesCornerLuminaireControlLED Panel = new PropertiesCornerLuminaireControlLED();
+            using (Show(Panel))
+            {
+                CornerLuminaireLedData Corner = new CornerLuminaireLedData { sName = "C" };
+                Panel.SetData(Corner, Products);
+                Find<UltraComboEditor>(Panel, "cbLightColor").SelectedIndex = 1;
+                Find<UltraOptionSet>(Panel, "rbOptik").CheckedIndex = 1;
+                Find<UltraNumericEditor>(Panel, "tbLengthDemandA").Value = 1.2;
+                Find<UltraNumericEditor>(Panel, "tbLengthDemandB").Value = 1.2;
+                Click(Panel, "btCalculate");
+                Click(Panel, "btApplyCalculation");
+                string sOptik = Corner.Optik.sID;
+                Assert.NotEqual(Products.GetProductCornerChannelOptiks(Corner.LightColor)[0].sID, sOptik);
+
+                Panel.SetData(Corner, Products);
+                Click(Panel, "btCalculate");
+                Click(Panel, "btApplyCalculation");
+
+                Assert.Equal(sOptik, Corner.Optik.sID);
+            }
+        }
+
+        // A channel added to a luminaire mounted with the second bracket gets that bracket, as it gets
+        // the luminaire's other mounting values, in the T16 and the LED channel panel.
+        [Fact]
+        public void ChannelAddedToABracketLuminaireGetsItsBracket()
+        {
+            PropertiesSystemChannelControlT16 T16 = new PropertiesSystemChannelControlT16();
+            PropertiesSystemChannelControlLED LED = new PropertiesSystemChannelControlLED();
+            using (Show(T16, LED))
+            {
+                ProductSystemBracketTypeData Bracket = Products.ProductSystemBracketTypes[1];
+                SystemChannelDataT16 T16Channel = new SystemChannelDataT16 { sName = "Channel 2" };
+                MontageTemplate(new SystemChannelDataT16 { iMontageType = (int)eProductSystemMontageType.Attached, BracketType = Bracket });
+                T16.SetData(T16Channel, Products);
+                Click(T16, "btApply");
+                SystemChannelDataLED LEDChannel = new SystemChannelDataLED { sName = "Channel 2" };
+                MontageTemplate(new SystemChannelDataLED { iMontageType = (int)eProductSystemMontageType.Attached, BracketType = Bracket });
+                LED.SetData(LEDChannel, Products, false);
+                // A new LED channel has no catalogue channel picked yet; the user picks one.
+                Find<UltraComboEditor>(LED, "cbChannel").SelectedIndex = 0;
+                Click(LED, "btApply");
+
+                Assert.Equal(Bracket.sID + " " + Bracket.sID, T16Channel.BracketType.sID + " " + LEDChannel.BracketType.sID);
             }
         }
     }

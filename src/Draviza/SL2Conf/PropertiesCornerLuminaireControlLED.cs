@@ -434,15 +434,6 @@ namespace Draviza.SL2Conf
                         }
                     }
 
-                    foreach (ValueListItem objValListItem in this.rbOptik.Items)
-                    {
-                        if ((ProductSystemOptikData)objValListItem.DataValue == this.CornerLuminaire.Optik)
-                        {
-                            this.rbOptik.CheckedItem = objValListItem;
-                            break;
-                        }
-                    }
-
                     foreach (ValueListItem objValListItem in this.cbLightColor.Items)
                     {
                         if ((ProductLightColorTypeData)objValListItem.DataValue == this.CornerLuminaire.LightColor)
@@ -457,6 +448,17 @@ namespace Draviza.SL2Conf
                         this.rbFrame.CheckedItem = this.rbFrame.Items[0];
                     else
                         this.rbFrame.CheckedItem = this.rbFrame.Items[1];
+
+                    // The optic is restored after the colour and the frame, whose handlers
+                    // reload the optics and check the first one.
+                    foreach (ValueListItem objValListItem in this.rbOptik.Items)
+                    {
+                        if ((ProductSystemOptikData)objValListItem.DataValue == this.CornerLuminaire.Optik)
+                        {
+                            this.rbOptik.CheckedItem = objValListItem;
+                            break;
+                        }
+                    }
 
                     // get the calculated length information
                     if (this.CornerLuminaire.nLengthDemandA > 0.0 && this.CornerLuminaire.nLengthDemandB > 0.0 && this.CornerLuminaire.nLengthDemandC > 0.0)

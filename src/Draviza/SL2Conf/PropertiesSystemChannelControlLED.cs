@@ -893,6 +893,7 @@ namespace Draviza.SL2Conf
                     {
                         SystemChannel.iMontageType = SystemChannelMontageTemplate.iMontageType;
                         SystemChannel.MountingKitType = SystemChannelMontageTemplate.MountingKitType;
+                        SystemChannel.BracketType = SystemChannelMontageTemplate.BracketType;
                         SystemChannel.SuspensionType = SystemChannelMontageTemplate.SuspensionType;
                         SystemChannel.iFrame = SystemChannelMontageTemplate.iFrame;
                         SystemChannel.EndSetType = SystemChannelMontageTemplate.EndSetType;
