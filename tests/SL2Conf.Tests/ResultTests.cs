@@ -175,7 +175,7 @@ namespace SL2Conf.Tests
             StringWriter Html = new StringWriter();
             Xsl.Transform(sPartsList, null, Html);
             Assert.Equal(Parts.Count + Summary.Count, Regex.Matches(Html.ToString(), "<td class=\"count\">").Count);
-            Assert.Contains("<h3>Entire Area Element(s)</h3>", Html.ToString());
+            Assert.Contains("<h3>" + (string)XDocument.Load(sPartsList).Descendants("txtProgramSummaryArea").Single() + "</h3>", Html.ToString());
             Assert.Contains("<img class=\"form\" src=\"FormType1.bmp\"", Html.ToString());
         }
 
