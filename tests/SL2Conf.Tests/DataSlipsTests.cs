@@ -4,7 +4,6 @@ using Xunit;
 
 namespace SL2Conf.Tests
 {
-    [Collection("Program")]
     public class DataSlipsTests
     {
         // Edit › Copy and Paste of an LED system luminaire, File › Save, File › Open: the copy
@@ -12,14 +11,16 @@ namespace SL2Conf.Tests
         [Fact]
         public void PastedLedSystemLuminaireIsSavedWithItsLightColour()
         {
-            using (OpenedProject Project = new OpenedProject())
+            Assert.Equal("4000K", Fresh.Program(() =>
             {
-                Project.CopyAndPaste(Project.Node("L2"), Project.Node<SystemLuminairesData>("A2"));
-                Project.Projects.SaveData(Project.sFile);
-                Project.Projects.LoadData(Project.sFile);
-                AreaData A2 = (AreaData)Project.Node("A2").objValue;
-                Assert.Equal("4000K", ((SystemLuminaireDataLED)A2.SystemLuminaires[0]).LightColor.LightColor);
-            }
+                using (OpenedProject Project = new OpenedProject())
+                {
+                    Project.CopyAndPaste(Project.Node("L2"), Project.Node<SystemLuminairesData>("A2"));
+                    Project.Projects.SaveData(Project.sFile);
+                    Project.Projects.LoadData(Project.sFile);
+                    return ((SystemLuminaireDataLED)((AreaData)Project.Node("A2").objValue).SystemLuminaires[0]).LightColor.LightColor;
+                }
+            }));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -17,7 +16,6 @@ using Xunit;
 
 namespace SL2Conf.Tests
 {
-    [Collection("Program")]
     public class TreeSlipsTests
     {
         // Edit › Paste of an area, a single and a system luminaire: New, Open and Exit ask to save
@@ -25,59 +23,77 @@ namespace SL2Conf.Tests
         [Fact]
         public void PasteMarksTheProjectModified()
         {
-            using (OpenedProject Project = new OpenedProject())
+            Assert.Equal(new[] { true, true, true }, Fresh.Program(() =>
             {
-                Func<string, UltraTreeNode, bool> Pasted = (sSource, Target) =>
+                using (OpenedProject Project = new OpenedProject())
                 {
-                    Project.Projects.bModified = false;
-                    Project.CopyAndPaste(Project.Node(sSource), Target);
-                    return Project.Projects.bModified;
-                };
-                Assert.Equal(new[] { true, true, true }, new[] { Pasted("A1", Project.Node("P2")), Pasted("S1", Project.Node<SingleLuminairesData>("A2")), Pasted("L1", Project.Node<SystemLuminairesData>("A2")) });
-            }
+                    Func<string, UltraTreeNode, bool> Pasted = (sSource, Target) =>
+                    {
+                        Project.Projects.bModified = false;
+                        Project.CopyAndPaste(Project.Node(sSource), Target);
+                        return Project.Projects.bModified;
+                    };
+                    return new[] { Pasted("A1", Project.Node("P2")), Pasted("S1", Project.Node<SingleLuminairesData>("A2")), Pasted("L1", Project.Node<SystemLuminairesData>("A2")) };
+                }
+            }));
         }
 
+        // Area A2 holds the copy, and its Single Luminaires group shows it.
         [Fact]
         public void DroppingAnLedSingleLuminaireOntoASingleLuminairesGroupCopiesIt()
         {
-            using (OpenedProject Project = new OpenedProject())
+            Assert.Equal(new[] { "S2 SingleLuminaireDataLED", "S2" }, Fresh.Program(() =>
             {
-                Project.Drag(Project.Node("S2"), Project.Node<SingleLuminairesData>("A2"));
-                AreaData A2 = (AreaData)Project.Node("A2").objValue;
-                Assert.Equal(new[] { "S2" }, A2.SingleLuminaires.OfType<SingleLuminaireDataLED>().Select(Single => Single.sName));
-                Assert.Equal(1, Project.Node<SingleLuminairesData>("A2").Nodes.Count);
-            }
+                using (OpenedProject Project = new OpenedProject())
+                {
+                    Project.Drag(Project.Node("S2"), Project.Node<SingleLuminairesData>("A2"));
+                    return ((AreaData)Project.Node("A2").objValue).SingleLuminaires.Select(Single => Single.sName + " " + Single.GetType().Name)
+                        .Concat(Project.Node<SingleLuminairesData>("A2").Nodes.Cast<UltraTreeNode>().Select(Node => Node.Text)).ToArray();
+                }
+            }));
         }
 
         // The channels that the nodes of a copied area hand to the panels and to Delete must be
-        // the area's own, or edits and deletes never reach the saved data.
-        private static void AssertChannelNodesAreTheAreasChannels(UltraTreeNodeData AreaNode)
+        // the area's own, or edits and deletes never reach the saved data: the channels of the
+        // area's luminaires, then those the nodes hold.
+        private static Guid[][] Channels(UltraTreeNodeData AreaNode)
         {
             AreaData Area = (AreaData)AreaNode.objValue;
-            IEnumerable<SystemChannelDataBase> Channels = Area.SystemLuminaires.Concat(Area.CornerLuminaires.SelectMany(Corner => Corner.SystemLuminaires)).SelectMany(Luminaire => Luminaire.SystemChannels);
-            Assert.Equal(Channels.Select(Channel => Channel.gGuid), OpenedProject.All(AreaNode.Nodes).Select(Node => Node.objValue).OfType<SystemChannelDataBase>().Select(Channel => Channel.gGuid));
+            return new[]
+            {
+                Area.SystemLuminaires.Concat(Area.CornerLuminaires.SelectMany(Corner => Corner.SystemLuminaires)).SelectMany(Luminaire => Luminaire.SystemChannels).Select(Channel => Channel.gGuid).ToArray(),
+                OpenedProject.All(AreaNode.Nodes).Select(Node => Node.objValue).OfType<SystemChannelDataBase>().Select(Channel => Channel.gGuid).ToArray()
+            };
         }
 
         [Fact]
         public void DraggedAreaCopyShowsItsOwnChannels()
         {
-            using (OpenedProject Project = new OpenedProject())
+            Guid[][] Found = Fresh.Program(() =>
             {
-                Project.Drag(Project.Node("A1"), Project.Node("P2"));
-                AssertChannelNodesAreTheAreasChannels(Project.Node("P2").Nodes.Cast<UltraTreeNodeData>().Last(Node => Node.Text == "A1"));
-            }
+                using (OpenedProject Project = new OpenedProject())
+                {
+                    Project.Drag(Project.Node("A1"), Project.Node("P2"));
+                    return Channels(Project.Node("P2").Nodes.Cast<UltraTreeNodeData>().Last(Node => Node.Text == "A1"));
+                }
+            });
+            Assert.Equal(Found[0], Found[1]);
         }
 
         [Fact]
         public void PastedAreaShowsItsCornerLuminaires()
         {
-            using (OpenedProject Project = new OpenedProject())
+            Tuple<string[], Guid[][]> Found = Fresh.Program(() =>
             {
-                Project.CopyAndPaste(Project.Node("A1"), Project.Node("P2"));
-                UltraTreeNodeData Pasted = Project.Node("P2").Nodes.Cast<UltraTreeNodeData>().Last(Node => Node.Text == "A1");
-                Assert.Equal(new[] { "L1", "L2", "C1" }, Pasted.Nodes.Cast<UltraTreeNodeData>().First(Node => Node.objValue is SystemLuminairesData).Nodes.Cast<UltraTreeNodeData>().Select(Node => OpenedProject.Name(Node.objValue)));
-                AssertChannelNodesAreTheAreasChannels(Pasted);
-            }
+                using (OpenedProject Project = new OpenedProject())
+                {
+                    Project.CopyAndPaste(Project.Node("A1"), Project.Node("P2"));
+                    UltraTreeNodeData Pasted = Project.Node("P2").Nodes.Cast<UltraTreeNodeData>().Last(Node => Node.Text == "A1");
+                    return Tuple.Create(Pasted.Nodes.Cast<UltraTreeNodeData>().First(Node => Node.objValue is SystemLuminairesData).Nodes.Cast<UltraTreeNodeData>().Select(Node => OpenedProject.Name(Node.objValue)).ToArray(), Channels(Pasted));
+                }
+            });
+            Assert.Equal(new[] { "L1", "L2", "C1" }, Found.Item1);
+            Assert.Equal(Found.Item2[0], Found.Item2[1]);
         }
 
         // A T16 channel's emergency type is locked only while its own luminaire has emergency
@@ -85,44 +101,79 @@ namespace SL2Conf.Tests
         [Fact]
         public void ChannelEmergencyLockFollowsItsOwnLuminaire()
         {
-            using (OpenedProject Project = new OpenedProject())
+            Assert.Equal(new[] { true, false, true, false }, Fresh.Program(() =>
             {
-                Func<string, bool> Locked = sChannel =>
+                using (OpenedProject Project = new OpenedProject())
                 {
-                    Project.Click(Project.Node(sChannel));
-                    return ((UltraComboEditor)Project.Properties.Controls.Find("cbEmergency", true)[0]).ReadOnly;
-                };
-                // C1 has corner emergency bars, L1 none.
-                Assert.Equal(new[] { true, false }, new[] { Locked("C1-A-1"), Locked("L1-1") });
-                // Now L1 has luminaire emergency bars and C1 none, as their panels' Apply leave them.
-                ((SystemLuminaireBaseData)Project.Node("L1").objValue).iEmgCount = 1;
-                ((CornerLuminaireBaseData)Project.Node("C1").objValue).iEmgCount = 0;
-                Assert.Equal(new[] { true, false }, new[] { Locked("L1-2"), Locked("C1-A-1") });
-            }
+                    Func<string, bool> Locked = sChannel =>
+                    {
+                        Project.Click(Project.Node(sChannel));
+                        return ((UltraComboEditor)Project.Properties.Controls.Find("cbEmergency", true)[0]).ReadOnly;
+                    };
+                    // C1 has corner emergency bars, L1 none.
+                    bool[] Before = { Locked("C1-A-1"), Locked("L1-1") };
+                    // Now L1 has luminaire emergency bars and C1 none, as their panels' Apply leave them.
+                    ((SystemLuminaireBaseData)Project.Node("L1").objValue).iEmgCount = 1;
+                    ((CornerLuminaireBaseData)Project.Node("C1").objValue).iEmgCount = 0;
+                    return Before.Concat(new[] { Locked("L1-2"), Locked("C1-A-1") }).ToArray();
+                }
+            }));
         }
 
         // File › New, answering No to "Save Projects?": the new project has no changes to save
-        // and no file, so the title names none.
+        // and no file, so the title names none. Found: the old file in the title before, then
+        // bModified and the old file in the title after.
         [Fact]
         public void FileNewStartsAnUnmodifiedProjectWithoutFile()
         {
-            string sFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sl2");
-            OpenedProject.Sample().SaveSL2(sFile);
-            using (new Answering(DialogResult.No))
-            using (SL2ConfMainForm MainForm = new SL2ConfMainForm { sFileName = sFile })
+            Assert.Equal(new[] { true, false, false }, Fresh.Program(() =>
             {
-                MainForm.Show();
-                Application.DoEvents();
-                ProjectControl Projects = (ProjectControl)MainForm.Controls.Find("ProjectControl", true)[0];
-                // As any edit leaves it.
-                Projects.bModified = true;
-                Assert.Contains(Path.GetFileName(sFile), MainForm.Text);
-                // File › New is the first item of the first menu.
-                ((ToolStripMenuItem)MainForm.MainMenuStrip.Items[0]).DropDownItems[0].PerformClick();
-                Application.DoEvents();
-                Assert.Equal(new[] { false, false }, new[] { Projects.bModified, MainForm.Text.Contains(Path.GetFileName(sFile)) });
+                string sFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sl2");
+                OpenedProject.Sample().SaveSL2(sFile);
+                using (new Answering(DialogResult.No))
+                using (SL2ConfMainForm MainForm = new SL2ConfMainForm { sFileName = sFile })
+                {
+                    MainForm.Show();
+                    Application.DoEvents();
+                    ProjectControl Projects = (ProjectControl)MainForm.Controls.Find("ProjectControl", true)[0];
+                    // As any edit leaves it.
+                    Projects.bModified = true;
+                    bool bBefore = MainForm.Text.Contains(Path.GetFileName(sFile));
+                    // File › New is the first item of the first menu.
+                    ((ToolStripMenuItem)MainForm.MainMenuStrip.Items[0]).DropDownItems[0].PerformClick();
+                    Application.DoEvents();
+                    File.Delete(sFile);
+                    return new[] { bBefore, Projects.bModified, MainForm.Text.Contains(Path.GetFileName(sFile)) };
+                }
+            }));
+        }
+    }
+
+    /// <summary>
+    /// Runs a job in the program started afresh, in an AppDomain of its own, and returns what it
+    /// found. The program keeps its events and language in static fields, where the windows of
+    /// earlier tests would still hear them.
+    /// </summary>
+    internal static class Fresh
+    {
+        public static T Program<T>(Func<T> Job)
+        {
+            AppDomain Domain = AppDomain.CreateDomain("SL2Conf", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                Domain.SetData("Job", Job);
+                Domain.DoCallBack(Run<T>);
+                return (T)Domain.GetData("Found");
             }
-            File.Delete(sFile);
+            finally
+            {
+                AppDomain.Unload(Domain);
+            }
+        }
+
+        private static void Run<T>()
+        {
+            AppDomain.CurrentDomain.SetData("Found", ((Func<T>)AppDomain.CurrentDomain.GetData("Job"))());
         }
     }
 
