@@ -256,8 +256,9 @@ namespace Infragistics.Win.UltraWinToolbars
                 item = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
                 item.Click += (s, e) => ToolClick?.Invoke(this, new ToolClickEventArgs(tool));
             }
-            items.Add(item);
+            // Bound first: Mono registers a menu item's shortcut only when it is set before the item is added.
             shared.SharedProps.Bind(item);
+            items.Add(item);
         }
     }
 }

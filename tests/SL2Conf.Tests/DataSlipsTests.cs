@@ -1,4 +1,8 @@
+using System.Linq;
+using System.Reflection;
+using Draviza.SL2Conf;
 using Draviza.SL2Conf.Data;
+using Draviza.SL2Conf.Product;
 using SL2Conf.Data;
 using Xunit;
 
@@ -19,6 +23,30 @@ namespace SL2Conf.Tests
                     Project.Projects.SaveData(Project.sFile);
                     Project.Projects.LoadData(Project.sFile);
                     return ((SystemLuminaireDataLED)((AreaData)Project.Node("A2").objValue).SystemLuminaires[0]).LightColor.LightColor;
+                }
+            }));
+        }
+
+        // A T16, then an LED corner luminaire inserted and, not yet configured, File › Save and
+        // File › Open: the project copy that the parts list is made from can be made, and every
+        // item and project is saved and opens again.
+        [Fact]
+        public void UnconfiguredCornerLuminairesAreSavedWithTheWholeProject()
+        {
+            Assert.Equal("P1 P2: A1 A2 B1: CornerLuminaireT16Data CornerLuminaireT16Data CornerLuminaireLedData", Fresh.Program(() =>
+            {
+                using (OpenedProject Project = new OpenedProject())
+                {
+                    foreach (LightTechnology Technology in new[] { LightTechnology.T16, LightTechnology.Led })
+                    {
+                        typeof(ProjectControl).GetMethod("NodeSystemLuminairesAddCornerLuminaire", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Project.Projects, new object[] { Project.Node<SystemLuminairesData>("A2"), Technology });
+                        new ProjectData((ProjectData)Project.Node("P1").objValue);
+                        Project.Projects.SaveData(Project.sFile);
+                        Project.Projects.LoadData(Project.sFile);
+                    }
+                    object[] Items = OpenedProject.All(Project.Tree.Nodes).Select(Node => Node.objValue).ToArray();
+                    return string.Join(": ", string.Join(" ", Items.OfType<ProjectData>().Select(Item => Item.sName)), string.Join(" ", Items.OfType<AreaData>().Select(Item => Item.sName)),
+                        string.Join(" ", Items.OfType<CornerLuminaireBaseData>().Select(Item => Item.GetType().Name)));
                 }
             }));
         }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Draviza.SL2Conf;
@@ -183,6 +184,33 @@ namespace SL2Conf.Tests
                 Click(LED, "btApply");
 
                 Assert.Equal(Bracket.sID + " " + Bracket.sID, T16Channel.BracketType.sID + " " + LEDChannel.BracketType.sID);
+            }
+        }
+
+        // Reselecting a calculated corner luminaire of form U shows its stored real lengths and
+        // their thermal expansion, in the T16 and the LED panel.
+        [Fact]
+        public void CornerLuminaireOfFormUShowsItsStoredRealLengths()
+        {
+            PropertiesCornerLuminaireControlT16 T16 = new PropertiesCornerLuminaireControlT16();
+            PropertiesCornerLuminaireControlLED LED = new PropertiesCornerLuminaireControlLED();
+            using (Show(T16, LED))
+            {
+                CornerLuminaireBaseData[] Corners = { new CornerLuminaireT16Data(), new CornerLuminaireLedData() };
+                foreach (CornerLuminaireBaseData Corner in Corners)
+                {
+                    Corner.iFormType = (int)eProductCornerFormType.FormTypeU;
+                    Corner.nLengthDemandA = Corner.nLengthDemandC = 1.2;
+                    Corner.nLengthDemandB = 1.8;
+                    Corner.nLengthRealA = Corner.nLengthRealC = 1.25;
+                    Corner.nLengthRealB = 1.75;
+                }
+                T16.SetData((CornerLuminaireT16Data)Corners[0], Products);
+                LED.SetData((CornerLuminaireLedData)Corners[1], Products);
+
+                foreach (Control Panel in new Control[] { T16, LED })
+                    Assert.Equal("1.25 1.75 1.25 True", string.Join(" ", new[] { "A", "B", "C" }.Select(sLeg => Convert.ToDouble(Find<UltraNumericEditor>(Panel, "tbLengthReal" + sLeg).Value)))
+                        + " " + new[] { "A", "B", "C" }.All(sLeg => Convert.ToDouble(Find<UltraNumericEditor>(Panel, "tbLengthExpansion" + sLeg).Value) > 0));
             }
         }
     }

@@ -133,7 +133,7 @@ namespace SL2Conf.Tests
                 using (new Answering(DialogResult.No))
                 using (SL2ConfMainForm MainForm = new SL2ConfMainForm { sFileName = sFile })
                 {
-                    MainForm.Show();
+                    MainForm.Show(); File.AppendAllText("/tmp/dbg.txt", "after MainForm.Show();\n");
                     Application.DoEvents();
                     ProjectControl Projects = (ProjectControl)MainForm.Controls.Find("ProjectControl", true)[0];
                     // As any edit leaves it.
@@ -144,6 +144,72 @@ namespace SL2Conf.Tests
                     Application.DoEvents();
                     File.Delete(sFile);
                     return new[] { bBefore, Projects.bModified, MainForm.Text.Contains(Path.GetFileName(sFile)) };
+                }
+            }));
+        }
+        // A channel's count raised in its panel and applied: the luminaire stores the length that
+        // its label shows, which its panel, the saved file and the parts list read.
+        [Fact]
+        public void AppliedChannelCountUpdatesItsLuminairesRealLength()
+        {
+            string[] Found = Fresh.Program(() =>
+            {
+                // Yes to the design warning for more than one such channel.
+                using (new Answering(DialogResult.Yes))
+                using (OpenedProject Project = new OpenedProject())
+                {
+                    Project.Click(Project.Node("L1-1"));
+                    ((UltraNumericEditor)Project.Properties.Controls.Find("tbCount", true)[0]).Value = 6;
+                    ((Button)Project.Properties.Controls.Find("btApply", true)[0]).PerformClick();
+                    Application.DoEvents();
+                    SystemLuminaireBaseData L1 = (SystemLuminaireBaseData)Project.Node("L1").objValue;
+                    return new[] { Project.Node("L1").Text, string.Format("{0:0.000}m", L1.nLengthReal) };
+                }
+            });
+            Assert.EndsWith(Found[1], Found[0]);
+        }
+
+        // File › Open of a .sl2 file, an edit, File › Save: the change goes into the file opened.
+        [Fact]
+        public void SaveAfterOpenWritesTheFileOpened()
+        {
+            Assert.Equal(new[] { "P9", "" }, Fresh.Program(() =>
+            {
+                string sFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sl2");
+                OpenedProject.Sample().SaveSL2(sFile);
+                SL2ConfMainForm MainForm;
+                using (new Answering(DialogResult.No))
+                {
+                    MainForm = new SL2ConfMainForm();
+                    MainForm.Show();
+                    Application.DoEvents();
+                }
+                using (MainForm)
+                using (Timer Opening = new Timer { Interval = 100 })
+                {
+                    // The open dialog gets the file's name typed in and Open clicked.
+                    Opening.Tick += (s, e) =>
+                    {
+                        foreach (Form Dialog in Application.OpenForms.Cast<Form>().Where(Form => Form.Modal).ToArray())
+                        {
+                            Control[] Controls = OpenedProject.All(Dialog.Controls);
+                            Controls.OfType<ComboBox>().First(Box => Box.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
+                            Controls.OfType<Button>().First(Button => Button.Text == "Open").PerformClick();
+                        }
+                    };
+                    Opening.Start();
+                    // File › Open, then a separator, then File › Save.
+                    ToolStripItemCollection FileMenu = ((ToolStripMenuItem)MainForm.MainMenuStrip.Items[0]).DropDownItems;
+                    FileMenu[1].PerformClick();
+                    Opening.Stop();
+                    ProjectControl Projects = (ProjectControl)MainForm.Controls.Find("ProjectControl", true)[0];
+                    ((ProjectData)OpenedProject.All(((UltraTree)Projects.Controls.Find("tvProject", true)[0]).Nodes).First(Node => OpenedProject.Name(Node.objValue) == "P2").objValue).sName = "P9";
+                    FileMenu[3].PerformClick();
+                    Application.DoEvents();
+                    string[] Written = Directory.GetFiles(Path.GetTempPath(), Path.GetFileNameWithoutExtension(sFile) + ".*");
+                    string[] Found = { File.ReadAllText(sFile).Contains("<Name>P9</Name>") ? "P9" : "P2", string.Join(" ", Written.Where(sOther => sOther != sFile)) };
+                    foreach (string sWritten in Written) File.Delete(sWritten);
+                    return Found;
                 }
             }));
         }
@@ -238,6 +304,11 @@ namespace SL2Conf.Tests
         public static UltraTreeNodeData[] All(TreeNodesCollection Nodes)
         {
             return Nodes.Cast<UltraTreeNodeData>().SelectMany(Node => new[] { Node }.Concat(All(Node.Nodes))).ToArray();
+        }
+
+        public static Control[] All(Control.ControlCollection Controls)
+        {
+            return Controls.Cast<Control>().SelectMany(Control => new[] { Control }.Concat(All(Control.Controls))).ToArray();
         }
 
         /// <summary>The first node of the item with this name.</summary>

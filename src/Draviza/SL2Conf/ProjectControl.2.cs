@@ -435,9 +435,9 @@ namespace Draviza.SL2Conf
 						if (systemChannelDataBase != null)
 						{
 							// Editing a channel can change its system luminaire's length, so the
-							// parent's label is rebuilt as well. The parent is updated only when
-							// it is a system luminaire. Under a corner luminaire the channel's own
-							// label is still refreshed.
+							// parent's stored real length and label are updated as well. The parent
+							// is updated only when it is a system luminaire. Under a corner
+							// luminaire the channel's own label is still refreshed.
 							nodeData.Text = systemChannelDataBase.sName;
 							UltraTreeNodeData parentNode = ((UltraTreeNodeData)nodeData.Parent);
 							if (parentNode != null)
@@ -446,6 +446,7 @@ namespace Draviza.SL2Conf
 								if (systemLuminaireData != null)
 								{
 									double fSystemLuminaireLength = systemLuminaireData.CalculateLengthReal() / 1000.0;
+									systemLuminaireData.nLengthReal = fSystemLuminaireLength;
 									String sSystemLuminaireCount = String.Format("{0}x", systemLuminaireData.iCount);
 									String sSystemLuminaireLength = td.Translate("txtLength", "Length") + " " + String.Format("{0:0.000}m", fSystemLuminaireLength);
 									parentNode.Text = String.Format("{0} {1} - {2}", sSystemLuminaireCount, systemLuminaireData.sName, sSystemLuminaireLength);

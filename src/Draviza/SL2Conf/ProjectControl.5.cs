@@ -761,11 +761,14 @@ namespace Draviza.SL2Conf
                         if ( lightTechnology == Product.LightTechnology.T16 )
                         {
                             luminaireData = new Data.CornerLuminaireT16Data();
+                            // The corner channel (and the LED colour) stays empty until Apply Calculation.
+                            luminaireData.CornerChannel = new Data.CornerChannelT16Data();
                             sName = string.Format("{0} {1} {2}", td.Translate("txtCornerLuminaire", "SystemLuminaire with Corner Element(s)"), "T16", ++iMaxCornerLuminaire);
                         }
                         else
                         {
-                            luminaireData = new global::SL2Conf.Data.CornerLuminaireLedData();
+                            luminaireData = new global::SL2Conf.Data.CornerLuminaireLedData { LightColor = new global::SL2Conf.Product.ProductLightColorTypeData() };
+                            luminaireData.CornerChannel = new global::SL2Conf.Data.CornerChannelLedData { LightColor = new global::SL2Conf.Product.ProductLightColorTypeData() };
                             sName = string.Format("{0} {1} {2}", td.Translate("txtCornerLuminaire", "SystemLuminaire with Corner Element(s)"), "LED", ++iMaxCornerLuminaire);
                         }
 

@@ -410,21 +410,17 @@ namespace Draviza.SL2Conf
                     this.tbCount.Value = this.CornerLuminaire.iCount;
                     // The demand lengths are set before the real lengths on purpose. Each demand
                     // editor's ValueChanged handler calls ResetLengthData, which would zero any
-                    // real or expansion value set earlier.
+                    // real or expansion value set earlier; so do the handlers of the selections
+                    // below, after which the real lengths are set.
                     this.tbLengthDemandA.Value = this.CornerLuminaire.nLengthDemandA;
                     this.tbLengthDemandB.Value = this.CornerLuminaire.nLengthDemandB;
                     this.tbLengthDemandC.Value = this.CornerLuminaire.nLengthDemandC;
-                    this.tbLengthRealA.Value = this.CornerLuminaire.nLengthRealA;
-                    this.tbLengthRealB.Value = this.CornerLuminaire.nLengthRealB;
-                    this.tbLengthRealC.Value = this.CornerLuminaire.nLengthRealC;
-                    this.tbLengthExpansionA.Value = (double)this.tbLengthRealA.Value * SL2ConfConst.nThermalExpansion;
-                    this.tbLengthExpansionB.Value = (double)this.tbLengthRealB.Value * SL2ConfConst.nThermalExpansion;
-                    this.tbLengthExpansionC.Value = (double)this.tbLengthRealC.Value * SL2ConfConst.nThermalExpansion;
 
                     // If the stored form differs from the current one, selecting it raises
                     // cbFormType_ValueChanged. That handler clears bCalculated, zeroes the real
                     // and expansion fields, and may raise leg B (and leg A for form R) to 1.646.
-                    // bCalculated is therefore set again only after all selections below.
+                    // The real lengths and bCalculated are therefore set only after all
+                    // selections below.
                     foreach (ValueListItem objValListItem in this.cbFormType.Items)
                     {
                         if ((int)objValListItem.DataValue == this.CornerLuminaire.iFormType)
@@ -461,6 +457,12 @@ namespace Draviza.SL2Conf
                     }
 
                     // get the calculated length information
+                    this.tbLengthRealA.Value = this.CornerLuminaire.nLengthRealA;
+                    this.tbLengthRealB.Value = this.CornerLuminaire.nLengthRealB;
+                    this.tbLengthRealC.Value = this.CornerLuminaire.nLengthRealC;
+                    this.tbLengthExpansionA.Value = (double)this.tbLengthRealA.Value * SL2ConfConst.nThermalExpansion;
+                    this.tbLengthExpansionB.Value = (double)this.tbLengthRealB.Value * SL2ConfConst.nThermalExpansion;
+                    this.tbLengthExpansionC.Value = (double)this.tbLengthRealC.Value * SL2ConfConst.nThermalExpansion;
                     if (this.CornerLuminaire.nLengthDemandA > 0.0 && this.CornerLuminaire.nLengthDemandB > 0.0 && this.CornerLuminaire.nLengthDemandC > 0.0)
                         this.bCalculated = true;
 

@@ -427,12 +427,6 @@ namespace Draviza.SL2Conf
                     tbLengthDemandA.Value = CornerLuminaire.nLengthDemandA;
                     tbLengthDemandB.Value = CornerLuminaire.nLengthDemandB;
                     tbLengthDemandC.Value = CornerLuminaire.nLengthDemandC;
-                    tbLengthRealA.Value = CornerLuminaire.nLengthRealA;
-                    tbLengthRealB.Value = CornerLuminaire.nLengthRealB;
-                    tbLengthRealC.Value = CornerLuminaire.nLengthRealC;
-                    tbLengthExpansionA.Value = (double)tbLengthRealA.Value * SL2ConfConst.nThermalExpansion;
-                    tbLengthExpansionB.Value = (double)tbLengthRealB.Value * SL2ConfConst.nThermalExpansion;
-                    tbLengthExpansionC.Value = (double)tbLengthRealC.Value * SL2ConfConst.nThermalExpansion;
                     ckUseWattage.Checked = Convert.ToBoolean(CornerLuminaire.iUseWattage);
 
                     foreach (ValueListItem Item in cbWattage.Items)
@@ -470,6 +464,15 @@ namespace Draviza.SL2Conf
                     {
                         rbFrame.CheckedItem = rbFrame.Items[1];
                     }
+
+                    // The real lengths come after the selections above, whose ValueChanged
+                    // handlers call ResetLengthData.
+                    tbLengthRealA.Value = CornerLuminaire.nLengthRealA;
+                    tbLengthRealB.Value = CornerLuminaire.nLengthRealB;
+                    tbLengthRealC.Value = CornerLuminaire.nLengthRealC;
+                    tbLengthExpansionA.Value = (double)tbLengthRealA.Value * SL2ConfConst.nThermalExpansion;
+                    tbLengthExpansionB.Value = (double)tbLengthRealB.Value * SL2ConfConst.nThermalExpansion;
+                    tbLengthExpansionC.Value = (double)tbLengthRealC.Value * SL2ConfConst.nThermalExpansion;
 
                     if (CornerLuminaire.nLengthDemandA > 0 && CornerLuminaire.nLengthDemandB > 0 && CornerLuminaire.nLengthDemandC > 0)
                     {

@@ -463,10 +463,12 @@ namespace Draviza.SL2Conf
                         ProjectControl.bModified = false;
 
                         sFileName = dlg.FileName;
-                        // Whatever extension was opened, later saves go to a .SL2 path, for
-                        // example "C:\p\a.xml" becomes "C:\p\a.SL2". An opened .xml file is
-                        // therefore never overwritten by Save.
-                        sFileName = Path.ChangeExtension(sFileName, ".SL2");
+                        // An opened .sl2 file, in any case, is saved back to itself; with any
+                        // other extension later saves go to a .SL2 path, for example
+                        // "C:\p\a.xml" becomes "C:\p\a.SL2". An opened .xml file is therefore
+                        // never overwritten by Save.
+                        if (String.Compare(Path.GetExtension(sFileName), ".SL2", true) != 0)
+                            sFileName = Path.ChangeExtension(sFileName, ".SL2");
                     }
                 }
             }
