@@ -50,94 +50,9 @@ namespace SL2Conf.Tests
             return Single;
         }
 
-        // The steps PropertiesResultControl.CreateResultReport takes for the Result node of the
-        // project's first area. The panel itself first copies its style files from
-        // Application.StartupPath, which under the test host is the SDK's folder.
-        private static ResultRootData PartsListOfFirstArea(RootData Root, ProductRootData Products)
-        {
-            ProjectData Project = Root.GetProject(0);
-            AreaData Area = Project.GetArea(0);
-            ResultProjectData ResultProject = new ResultProjectData(Project.sName, Project.sDescription, Project.sCustomer, Project.sContact, Project.sEditor, Project.sPhone, Project.sFax, Project.sEmail);
-            ResultAreaData ResultArea = new ResultAreaData(Area.sName);
-            ResultArea.CalculateSingleLuminaireVIVAs(Area.SingleLuminaires, Products);
-            ResultArea.CalculateSingleLuminaireVIVADummys(Area.SingleLuminaires, Products);
-            ResultArea.CalculateSingleReflectorTypes(Area.SingleLuminaires, Products);
-            ResultArea.CalculateSingleMontageTypes(Area.SingleLuminaires, Products);
-            ResultArea.CalculateSingleSupplyCableTypes(Area.SingleLuminaires, Products);
-            foreach (SystemLuminaireBaseData Luminaire in Area.SystemLuminaires)
-            {
-                int iEmgCount = Luminaire.iEmgCount;
-                Result.ResultSystemLuminaireData ResultSystem = new Result.ResultSystemLuminaireData(Luminaire.sName);
-                ResultSystem.CalculateSystemChannels(Luminaire, Products);
-                ResultSystem.CalculateSystemBarVIVAs(Luminaire, Products, ref iEmgCount);
-                ResultSystem.CalculateSystemBarVIVADummys(Luminaire, Products, ref iEmgCount);
-                ResultSystem.CalculateSystemReflectorTypes(Luminaire, Products);
-                ResultSystem.CalculateSystemMontageTypes(Luminaire, Products);
-                if (!(Luminaire is Data.SystemLuminaireDataLED)) ResultSystem.CalculateSystemConnectorTypes(Luminaire, Products);
-                ResultSystem.CalculateSystemEndSetTypes(Luminaire, Products);
-                ResultSystem.CalculateSystemSupplyCableTypes(Luminaire, Products);
-                ResultSystem.CalculateSystemWiringTypes(Luminaire, Products);
-                ResultArea.AddResultSystemLuminaire(ResultSystem);
-            }
-            foreach (Data.CornerLuminaireBaseData Corner in Area.CornerLuminaires)
-            {
-                // The project holds L-shaped corners only (form type 0).
-                ResultCornerLuminaireData ResultCorner = new ResultCornerLuminaireData(Corner.sName, Corner.iFormType, "FormType1.bmp", new[] { "Leg A", "Leg B", "", "" });
-                CornerLuminaireT16Data CornerT16 = Corner as CornerLuminaireT16Data;
-                ResultCorner.CalculateCornerChannels(Corner, Products);
-                if (CornerT16 != null)
-                {
-                    ResultCorner.CalculateCornerBarVIVAs(CornerT16, Products);
-                    ResultCorner.CalculateCornerBarVIVADummys(CornerT16, Products);
-                    ResultCorner.CalculateCornerWiringTypes(CornerT16, Products);
-                }
-                else ResultCorner.CalculateCornerWiringTypes((Data.CornerLuminaireLedData)Corner, Products);
-                ResultCorner.CalculateCornerReflectorTypes(Corner, Products);
-                ResultCorner.CalculateCornerConnectorTypes(Corner, Products);
-                ResultCorner.CalculateCornerEndSetTypes(Corner, Products);
-                ResultCorner.CalculateCornerMontageTypes(Corner, Products);
-                Corner.SpreadEmgsToLegs();
-                foreach (SystemLuminaireBaseData Leg in Corner.SystemLuminaires)
-                {
-                    int iEmgCount = Leg.iEmgCount;
-                    ResultCorner.CalculateSystemChannels(Corner, Leg, Products);
-                    ResultCorner.CalculateSystemBarVIVAs(Corner, Leg, Products, ref iEmgCount);
-                    ResultCorner.CalculateSystemBarVIVADummys(Corner, Leg, Products, ref iEmgCount);
-                    if (CornerT16 != null)
-                    {
-                        ResultCorner.CalculateSystemReflectorTypes(CornerT16, Leg, Products);
-                        ResultCorner.CalculateSystemWiringTypes(CornerT16, Leg, Products);
-                    }
-                    else ResultCorner.CalculateSystemWiringTypes((Data.CornerLuminaireLedData)Corner, Leg, Products);
-                    ResultCorner.CalculateSystemConnectorType(Corner, Leg, Products);
-                    ResultCorner.CalculateSystemMontageTypes(Corner, Leg, Products);
-                }
-                Corner.ResetEmgsToLegs();
-                ResultCorner.CalculateCornerSupplyCableTypes(Corner, Products);
-                ResultArea.AddResultCornerLuminaire(ResultCorner);
-            }
-            ResultArea.SummarizeSingleLuminaireVIVAs();
-            ResultArea.SummarizeSingleLuminaireVIVADummys();
-            ResultArea.SummarizeChannels();
-            ResultArea.SummarizeBarVIVAs();
-            ResultArea.SummarizeBarVIVADummys();
-            ResultArea.SummarizeReflectorTypes();
-            ResultArea.SummarizeConnectorTypes();
-            ResultArea.SummarizeEndSetTypes();
-            ResultArea.SummarizeSupplyCableTypes();
-            ResultArea.SummarizeWiringTypes();
-            ResultArea.SummarizeMountingKitTypes();
-            ResultArea.SummarizeBracketTypes();
-            ResultArea.SummarizeSuspensionTypes();
-            ResultProject.AddResultArea(ResultArea);
-            ResultRootData ResultRoot = new ResultRootData();
-            ResultRoot.AddResultProject(ResultProject);
-            return ResultRoot;
-        }
-
         // Saved by the program: one area with a T16 and an LED single luminaire, system
         // luminaire and L-shaped corner luminaire.
-        private static string ConfiguredProject([CallerFilePath] string sSource = "")
+        internal static string ConfiguredProject([CallerFilePath] string sSource = "")
         {
             return Path.Combine(Path.GetDirectoryName(sSource), "ResultTests.sl2");
         }
@@ -151,11 +66,18 @@ namespace SL2Conf.Tests
         [Fact]
         public void PartsListOfConfiguredLuminairesSumsThemUpAndTheXslShowsIt()
         {
-            ProductRootData Products = Catalogue();
-            RootData Root = new RootData();
-            Root.LoadSL2(ConfiguredProject(), Products);
-            string sPartsList = Path.Combine(Path.GetTempPath(), "ResultTests.xml");
-            PartsListOfFirstArea(Root, Products).SaveXml(sPartsList);
+            // Selecting the area's Result node has its panel write the parts list.
+            string sPartsList = Fresh.Program(() => OpenedProject.WithStyleFiles(() =>
+            {
+                using (OpenedProject Project = new OpenedProject())
+                {
+                    Project.Projects.LoadData(ConfiguredProject());
+                    string sXml = Path.Combine(Path.GetTempPath(), "Slotlight", "Slotlight.xml");
+                    File.Delete(sXml);
+                    Project.Click(Project.Node<ResultData>("Bereich 1"));
+                    return sXml;
+                }
+            }));
 
             XElement Area = XDocument.Load(sPartsList).Descendants("Area").Single();
             Assert.Equal("41000001x3 41100001x2", Rows(Area.Element("SingleLuminaires").Elements("Item").Take(2), Item => (string)Item.Element("SapNumber"), Item => (int)Item.Element("Count")));

@@ -296,6 +296,26 @@ namespace SL2Conf.Tests
 
         public UltraTree Tree { get { return (UltraTree)Projects.Controls.Find("tvProject", true)[0]; } }
 
+        /// <summary>
+        /// Runs the job with the parts list's style files beside Application.StartupPath, where the
+        /// result panels copy them from: here the test host's folder, so those missing there are put
+        /// there for the job.
+        /// </summary>
+        public static T WithStyleFiles<T>(Func<T> Job)
+        {
+            string[] Added = new[] { "Slotlight.css", "Slotlight.xsl", "Logo.jpg", "FormType1.bmp", "FormType2.bmp", "FormType3.bmp", "FormType4.bmp" }
+                .Select(sFile => Path.Combine(Application.StartupPath, sFile)).Where(sFile => !File.Exists(sFile)).ToArray();
+            foreach (string sFile in Added) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(sFile)), sFile);
+            try
+            {
+                return Job();
+            }
+            finally
+            {
+                foreach (string sFile in Added) File.Delete(sFile);
+            }
+        }
+
         public static string Name(object objValue)
         {
             return objValue == null ? null : objValue.GetType().GetProperty("sName")?.GetValue(objValue) as string;
