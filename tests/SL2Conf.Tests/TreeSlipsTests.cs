@@ -198,6 +198,8 @@ namespace SL2Conf.Tests
                         }
                     };
                     Opening.Start();
+                    // Mono's open dialog starts in the folder it remembers; one that is gone would stop it at a message box.
+                    typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue")?.Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() });
                     // File › Open, then a separator, then File › Save.
                     ToolStripItemCollection FileMenu = ((ToolStripMenuItem)MainForm.MainMenuStrip.Items[0]).DropDownItems;
                     FileMenu[1].PerformClick();
