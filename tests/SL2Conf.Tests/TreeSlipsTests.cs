@@ -133,7 +133,7 @@ namespace SL2Conf.Tests
                 using (new Answering(DialogResult.No))
                 using (SL2ConfMainForm MainForm = new SL2ConfMainForm { sFileName = sFile })
                 {
-                    MainForm.Show(); File.AppendAllText("/tmp/dbg.txt", "after MainForm.Show();\n");
+                    MainForm.Show();
                     Application.DoEvents();
                     ProjectControl Projects = (ProjectControl)MainForm.Controls.Find("ProjectControl", true)[0];
                     // As any edit leaves it.
@@ -147,6 +147,7 @@ namespace SL2Conf.Tests
                 }
             }));
         }
+
         // A channel's count raised in its panel and applied: the luminaire stores the length that
         // its label shows, which its panel, the saved file and the parts list read.
         [Fact]
