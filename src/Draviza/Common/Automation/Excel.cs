@@ -643,10 +643,14 @@ namespace Draviza.Common.Automation
                 ReleaseComObject(ref objWorksheet);
                 ReleaseComObject(ref objWorksheets);
 
-                // Marks the workbook as saved so Excel does not stop on a save prompt. Whether
-                // changes are written is decided only by the SaveChanges argument passed to Close.
-                objWorkbook.GetType().InvokeMember("Saved",
+                // Marks the workbook as saved when changes are discarded, so Excel does not stop on
+                // a save prompt. Left unmarked otherwise, as Excel ignores SaveChanges for a workbook
+                // it takes as saved.
+                if (!bSaveChanges)
+                {
+                    objWorkbook.GetType().InvokeMember("Saved",
                       BindingFlags.SetProperty, null, objWorkbook, new object[] { true });
+                }
 
                 objWorkbook.GetType().InvokeMember("Close",
                   BindingFlags.InvokeMethod, null, objWorkbook, arrArguments);
@@ -694,7 +698,7 @@ namespace Draviza.Common.Automation
                 objWorksheet = objWorksheets.GetType().InvokeMember("Add",
                   BindingFlags.InvokeMethod, null, objWorksheets, arrArguments);
 
-                if (objWorksheet != null)
+                if (objWorksheet != null && !string.IsNullOrEmpty(sWorksheetName))
                 {
                     objWorksheet.GetType().InvokeMember("Name",
                       BindingFlags.SetProperty,
