@@ -143,7 +143,7 @@ namespace Draviza.SL2Conf.Calculation
       {
         analyzeChilds = false;
 
-        while (notReachedEnd)
+        while (notReachedEnd && index < productSystemLDChannelsWorking.Count)
         {
           // The same channel is added again while it fits. The index only moves on once it no
           // longer fits, e.g. a demand of 3000 with 1400 channels places two and leaves 200.
