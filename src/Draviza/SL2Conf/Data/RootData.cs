@@ -411,7 +411,7 @@ public class RootData
 									SubUnitChannel_.BracketType = new ProductSystemBracketTypeData(XmlReader.ReadElementContentAsString() , string.Empty , 0); 
 									SubUnitChannel_.SuspensionType = new ProductSystemSuspensionTypeData(XmlReader.ReadElementContentAsString() , string.Empty , 0 , string.Empty , false , 0 ); 
 									SubUnitChannel_.VIVAType = ProductRoot.GetProductSystemVIVAType( SubUnitChannel_.VIVAType.sID ); 
-									SubUnitChannel_.EndSetType = ProductRoot.GetProductSystemEndSetType( LightTechnology.T16 ,SubUnitChannel_.iFrame);
+									SubUnitChannel_.EndSetType = ProductRoot.GetProductSystemEndSetType( LightTechnology.T16 ,MainUnitSystem_.iFrame);
 									SubUnitChannel_.ReflectorType = ProductRoot.GetProductSystemReflectorType( SubUnitChannel_.ReflectorType.sID ); 
 									SubUnitChannel_.MountingKitType = ProductRoot.GetProductSystemMountingKitType( SubUnitChannel_.MountingKitType.sID ); 
 									SubUnitChannel_.BracketType = ProductRoot.GetProductSystemBracketType( SubUnitChannel_.BracketType.sID ); 
