@@ -548,12 +548,11 @@ namespace Draviza.SL2Conf.Product
                                 cornerChannelBase.iLength = Convert.ToInt32(xml.ReadElementString());
 								((ProductCornerChannelLedData)cornerChannelBase).LightColorDefinition = new ProductLightColorTypeData(xml.ReadElementString());
                                 _arProductCornerChannelList.Add(cornerChannelBase);
-
-							    // In this branch the XmlRead sits inside the attribute check. A
-							    // corner channel without attributes is never advanced past, so the
-							    // enclosing while tests the same position again without end.
-							    XmlRead(xml, stackPath, false);
 							}
+
+							// The XmlRead runs whether or not the corner channel has attributes,
+							// so the enclosing while always moves on.
+							XmlRead(xml, stackPath, false);
 						}
 						// T16 bars with unit 0 are corner bars. Every other unit becomes a system
 						// bar; both use the order Unit, Wattage, VIVAType, DimType, EmgType.
@@ -2205,9 +2204,9 @@ namespace Draviza.SL2Conf.Product
 						foreach (ProductSystemChannelSystemBarDefinition addedDefinition in barDefinitions)
 						{
 							ProductSystemBarBaseData addedBar = GetProductSystemBar(addedDefinition);
-							// If systemBar or addedBar is null, this comparison throws, so an
-							// unknown bar ID reaching a second pass raises an exception.
-							if (addedBar.VIVADimType == systemBar.VIVADimType)
+							// If systemBar or addedBar is null, the definition is not added in
+							// this pass.
+							if (addedBar != null && systemBar != null && addedBar.VIVADimType == systemBar.VIVADimType)
 							{
 								// Adding to barDefinitions while enumerating it would throw; the
 								// break right after prevents the enumerator from moving on.
