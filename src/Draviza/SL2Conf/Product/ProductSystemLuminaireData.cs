@@ -128,12 +128,13 @@ namespace Draviza.SL2Conf.Product
         }
         
         /// <summary>
-        /// Copies field by field, but sName is not copied and stays empty; Unit and Optik are
-        /// assigned by reference, so the copy shares those objects with the source.
+        /// Copies field by field; Unit and Optik are assigned by reference, so the copy shares
+        /// those objects with the source.
         /// </summary>
         public ProductSystemLuminaireData(ProductSystemLuminaireData ProductSystemLuminaire)
         {
             this.sID = ProductSystemLuminaire.sID;
+            this.sName = ProductSystemLuminaire.sName;
             this.Unit = ProductSystemLuminaire.Unit;
             this.Optik = ProductSystemLuminaire.Optik;
 
