@@ -449,7 +449,17 @@ namespace Draviza.SL2Conf
                     r(this, new FileNameEventArgs(sFileName));
                 }
             }
-            catch (Exception) {
+            catch (Exception exc) {
+                try {
+                    TranslationData translationData = new TranslationData(this.Name);
+                    string sMessage = translationData.Translate("msgSaveFileError", "Failed to save File."); 
+                    sMessage += "\n\n" + exc.Message + "\n\n" + sFileName;
+                    System.Windows.Forms.MessageBox.Show(sMessage, SL2ConfConst.sApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                catch(Exception) {
+                }
+                // Rethrown so the caller keeps the project marked as modified.
+                throw;
             }	
         }
 
