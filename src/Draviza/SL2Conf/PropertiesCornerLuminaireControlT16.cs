@@ -1365,6 +1365,8 @@ namespace Draviza.SL2Conf
             {
 #if DEBUG
                 throw new Exception(ex.Message, ex);
+#else
+                MessageBox.Show(ex.Message, SL2ConfConst.sApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 #endif
             }
         }
