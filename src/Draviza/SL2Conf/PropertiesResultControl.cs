@@ -324,6 +324,12 @@ namespace Draviza.SL2Conf
 
 		protected override void Dispose(Boolean bDisposing) {
 			if(bDisposing) {
+				if (Localization != null) {
+					Localization.LanguageChanged -= new LanguageChangedEventHandler(LanguageChanged);
+				}
+				ProjectControl.PrintResultData -= new PrintResultDataHandler(PrintResult);
+				ProjectControl.ExportResultData -= new ExportResultDataHandler(ExportResult);
+				ProjectControl.TranslateResultData -= new TranslateResultDataHandler(TranslateResult);
 				if (components != null) {
 					components.Dispose();
 				}

@@ -31,6 +31,16 @@ namespace Draviza.SL2Conf
 		/// </summary>
 		protected override void Dispose( bool bDisposing )
 		{
+			if( bDisposing )
+			{
+				if( Localization != null )
+				{
+					Localization.LanguageChanged -= new Draviza.Translation.LanguageChangedEventHandler(LanguageChanged);
+				}
+				ProjectControl.PrintResultsData -= new PrintResultsDataHandler(this.PrintResults);
+				ProjectControl.ExportResultsData -= new ExportResultsDataHandler(this.ExportResults);
+				ProjectControl.TranslateResultsData -= new TranslateResultsDataHandler(this.TranslateResults);
+			}
 			if( bDisposing && components != null )
 			{
 				components.Dispose();
