@@ -751,7 +751,7 @@ namespace Draviza.SL2Conf
             try
             {
                 SingleLuminaireDataBase objTreeNodeValue = e.objTreeNodeValue as SingleLuminaireDataBase;
-                if (objTreeNodeValue != null)
+                if ((objTreeNodeValue != null) && object.ReferenceEquals(objTreeNodeValue, this.SingleLuminaire))
                 {
                     this.SingleLuminaire.sName = objTreeNodeValue.sName;
                     this.tbName.Text = objTreeNodeValue.sName;

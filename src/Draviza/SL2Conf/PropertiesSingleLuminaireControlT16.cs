@@ -113,7 +113,7 @@ namespace Draviza.SL2Conf
                 // Nodes whose value is not a single luminaire are ignored.
                 SingleLuminaireDataBase SLData = e.objTreeNodeValue as SingleLuminaireDataBase;
 
-                if (SLData != null)
+                if (SLData != null && SLData == SingleLuminaire)
                 {
                     SingleLuminaire.sName = SLData.sName;
                     tbName.Text = SLData.sName;

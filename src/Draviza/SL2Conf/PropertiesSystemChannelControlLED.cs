@@ -189,7 +189,7 @@ namespace Draviza.SL2Conf
 				// This local shadows the field, so this.SystemChannel below is the control's own
 				// data.
 				SystemChannelDataBase SystemChannel = e.objTreeNodeValue as SystemChannelDataBase;
-				if (SystemChannel != null)
+				if (SystemChannel != null && SystemChannel == this.SystemChannel)
 				{
 					this.SystemChannel.sName = SystemChannel.sName;
 					tbName.Text = SystemChannel.sName;

@@ -190,7 +190,7 @@ namespace Draviza.SL2Conf
                 // Only renames of system-channel nodes are taken over into the item and the
                 // description box.
                 SystemChannelDataBase SystemChannelTemplate = e.objTreeNodeValue as SystemChannelDataBase;
-                if ( SystemChannelTemplate != null )
+                if ( SystemChannelTemplate != null && SystemChannelTemplate == SystemChannel )
                 {
                     SystemChannel.sName = SystemChannelTemplate.sName;
                     tbName.Text = SystemChannelTemplate.sName;
