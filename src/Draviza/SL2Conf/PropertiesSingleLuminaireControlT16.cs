@@ -855,9 +855,12 @@ namespace Draviza.SL2Conf
                 {
                     ProductSingleLuminaireDataT16 lum = cbLuminaire.SelectedItem.DataValue as ProductSingleLuminaireDataT16;
 
-                    // Only a ProductSingleLuminaireDataT16 selection updates the item. The change
-                    // event below is still raised whenever the luminaire list has entries.
-                    if (lum != null)
+                    // Only a ProductSingleLuminaireDataT16 selection, with an item selected in
+                    // every list read below, updates the item. The change event below is still
+                    // raised whenever the luminaire list has entries.
+                    if (lum != null && cbUnit.SelectedItem != null && cbDimming.SelectedItem != null &&
+                        cbEmergency.SelectedItem != null && cbMontage.SelectedItem != null &&
+                        cbMontageEx.SelectedItem != null && cbSupplyCable.SelectedItem != null)
                     {
                         ///
                         /// UPDATE SINGLE LUMINAIRE DATA
@@ -968,6 +971,7 @@ namespace Draviza.SL2Conf
             }
             catch (System.Exception exp)
             {
+                MessageBox.Show(exp.Message);
             }
         }
 
@@ -975,7 +979,14 @@ namespace Draviza.SL2Conf
 
         private void cbDimming_ValueChanged(object sender, EventArgs e)
         {
-            InitEmergencyLightOptions();
+            try
+            {
+                InitEmergencyLightOptions();
+            }
+            catch (System.Exception exp)
+            {
+
+            }
         }
 
         /// <summary>
