@@ -257,12 +257,8 @@ namespace Draviza.SL2Conf
 
      // The ValueChanged handlers for demand, optik and frame each clear bCalculated and zero the
      // real and expansion lengths. So the real length is set after the demand, and bCalculated is
-     // set last.
+     // set last. The real length is set after the optik and frame too.
      this.tbLengthDemand.Value = this.SystemLuminaire.nLengthDemand;
-     this.tbLengthReal.Value = this.SystemLuminaire.nLengthReal;
-     // Expansion is the real length in metres times nThermalExpansion. The same formula is used
-     // after calculating and after removing an item.
-     this.tbLengthExpansion.Value = (double)this.tbLengthReal.Value * SL2ConfConst.nThermalExpansion;
 
      foreach (ValueListItem item in this.rbOptik.Items)
      {
@@ -278,6 +274,11 @@ namespace Draviza.SL2Conf
       this.rbFrame.CheckedItem = this.rbFrame.Items[0];
      else
       this.rbFrame.CheckedItem = this.rbFrame.Items[1];
+
+     this.tbLengthReal.Value = this.SystemLuminaire.nLengthReal;
+     // Expansion is the real length in metres times nThermalExpansion. The same formula is used
+     // after calculating and after removing an item.
+     this.tbLengthExpansion.Value = (double)this.tbLengthReal.Value * SL2ConfConst.nThermalExpansion;
 
      // This must follow the control assignments above, or their change handlers would reset the
      // flag to false.
@@ -674,6 +675,9 @@ namespace Draviza.SL2Conf
   {
    try
    {
+    if (this.lvChannel.Items.Count > 0 && this.arCompactedResultSystemChannels.Count > 0 && (this.cbEndSetType.SelectedItem == null || this.cbMontageEx.SelectedItem == null))
+     return;
+
     // Channels are cleared up front, so applying with no results leaves the luminaire with none.
     this.SystemLuminaire.ClearSystemChannels();
 

@@ -266,10 +266,6 @@ namespace Draviza.SL2Conf
                     tbName.Text = SystemLuminaire.sName;
                     tbCount.Value = SystemLuminaire.iCount;
                     tbLengthDemand.Value = SystemLuminaire.nLengthDemand;
-                    tbLengthReal.Value = SystemLuminaire.nLengthReal;
-                    // Thermal expansion is always real length times
-                    // SL2ConfConst.nThermalExpansion, in metres.
-                    tbLengthExpansion.Value = (double)tbLengthReal.Value * SL2ConfConst.nThermalExpansion;
                     ckUseWattage.Checked = Convert.ToBoolean(SystemLuminaire.iUseWattage);
                     foreach (ValueListItem valueListItem in cbWattage.Items)
                     {
@@ -296,6 +292,12 @@ namespace Draviza.SL2Conf
                     {
                         rbFrame.CheckedItem = rbFrame.Items[1];
                     }
+                    // Set after the wattage, optik and frame choices, whose change handlers zero the
+                    // real length.
+                    tbLengthReal.Value = SystemLuminaire.nLengthReal;
+                    // Thermal expansion is always real length times
+                    // SL2ConfConst.nThermalExpansion, in metres.
+                    tbLengthExpansion.Value = (double)tbLengthReal.Value * SL2ConfConst.nThermalExpansion;
                     // This is set after the assignments above, whose change handlers reset
                     // bCalculated to false.
                     if (SystemLuminaire.nLengthDemand > 0)
