@@ -57,7 +57,10 @@ namespace Draviza.SL2Conf.Result
             try
             {
                 // The luminaire's product ID is used as the SAP article number.
-                sSapNumber = this.SingleLuminaire.sProductID;
+                if (this.SingleLuminaire != null)
+                {
+                    sSapNumber = this.SingleLuminaire.sProductID;
+                }
             }
             catch (System.Exception e)
             {
