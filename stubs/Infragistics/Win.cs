@@ -97,6 +97,7 @@ namespace Infragistics.Win
         public ValueListItem() { }
         public ValueListItem(object dataValue, string displayText) { DataValue = dataValue; this.displayText = displayText; }
         public object DataValue { get; set; }
+        public object Tag { get; set; }
         public string DisplayText
         {
             get { return displayText ?? (DataValue == null ? string.Empty : DataValue.ToString()); }

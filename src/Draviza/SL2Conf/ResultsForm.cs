@@ -351,6 +351,7 @@ namespace Draviza.SL2Conf
                             // The item's data value is the raw wattage, shown with a unit; for
                             // example, 28 becomes "28 W".
                             valueListItem = new ValueListItem(iWattage, iWattage.ToString() + " W");
+                            valueListItem.Tag = arMultipleResultProductSystemChannels.IndexOf(ProductSystemChannels);
                             cbWattage.Items.Add(valueListItem);
                         }
                     }
@@ -362,6 +363,7 @@ namespace Draviza.SL2Conf
                     {
                         iWattage = (CalculatedCornerLuminaire.ProductCornerChannel as ProductCornerChannelT16Data).iWattage;
                         valueListItem = new ValueListItem(iWattage, iWattage.ToString() + " W");
+                        valueListItem.Tag = arMultipleCalculatedCornerLuminaires.IndexOf(CalculatedCornerLuminaire);
                         cbWattage.Items.Add(valueListItem);
                     }
                 }
@@ -384,7 +386,7 @@ namespace Draviza.SL2Conf
             {
                 if (cbWattage.Items.Count > 0)
                 {
-                    this.iIndex = cbWattage.SelectedIndex;
+                    this.iIndex = cbWattage.SelectedItem != null ? (int)cbWattage.SelectedItem.Tag : -1;
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
                 else
