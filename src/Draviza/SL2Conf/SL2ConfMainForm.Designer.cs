@@ -684,6 +684,7 @@ namespace Draviza.SL2Conf
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
