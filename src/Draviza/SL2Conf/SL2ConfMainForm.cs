@@ -405,6 +405,10 @@ namespace Draviza.SL2Conf
                     if (dlgRes == DialogResult.Yes)
                     {
                         FileSave();
+                        if (ProjectControl.bModified == true)
+                        {
+                            dlgRes = DialogResult.Cancel;
+                        }
                     }
                 }
             }
@@ -542,6 +546,8 @@ namespace Draviza.SL2Conf
             }
             catch (Exception)
             {
+                // SaveData has shown the error; the title gets its project and file name back.
+                UpdateMainTitle(null, new ProjectDataEventArgs(BasedProject));
             }
             finally
             {
