@@ -163,6 +163,7 @@ namespace Draviza.SL2Conf
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(this, ex.Message, SL2ConfConst.sApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
