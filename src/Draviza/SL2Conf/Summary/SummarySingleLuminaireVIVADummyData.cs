@@ -23,7 +23,7 @@ namespace Draviza.SL2Conf.Summary
         }
         
         /// <summary>
-        /// Unlike the other getters, this one has no null check on SingleLuminaire.
+        /// Like the other getters, this one returns an empty string when SingleLuminaire is null.
         /// </summary>
         public string GetSapNumber()
         {
@@ -31,7 +31,10 @@ namespace Draviza.SL2Conf.Summary
 
             try
             {
-                sResult = SingleLuminaire.sProductID;
+                if (SingleLuminaire != null)
+                {
+                    sResult = SingleLuminaire.sProductID;
+                }
             }
             catch (System.Exception exp) { throw exp; }
             
