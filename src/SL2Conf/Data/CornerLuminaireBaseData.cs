@@ -405,8 +405,8 @@ namespace SL2Conf.Data
         /// <summary>
         /// Shares iEmgCount across the legs in proportion to each leg's emergency bars, rounded.
         /// For example, 3 units over legs with 2, 2 and 2 bars gives 1, 1, 1. Rounding can
-        /// overshoot, so each share is capped at what is left. If the last leg would get zero, it
-        /// takes the remainder. A leg left with zero has its channels set to the "NONE" emergency
+        /// overshoot, so each share is capped at what is left. The last leg always takes the
+        /// remainder. A leg left with zero has its channels set to the "NONE" emergency
         /// type.
         /// </summary>
         public void SpreadEmgsToLegs()
@@ -433,7 +433,7 @@ namespace SL2Conf.Data
                         }
                         // The index is incremented here on every pass, so the last-leg test stays
                         // right whatever the branches do.
-                        if (((++iLuminaireIdx) == SystemLuminaires.Count) && (iLuminaireDividedEmgs == 0))
+                        if ((++iLuminaireIdx) == SystemLuminaires.Count)
                         {
                             iLuminaireDividedEmgs = iVorgabeEmg;
                         }
