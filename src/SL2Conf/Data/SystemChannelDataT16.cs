@@ -23,6 +23,7 @@ namespace SL2Conf.Data
         {
             // Assigns the source's Unit reference, so both channels point at the same unit object.
             this.Unit = systemChannel.Unit;
+            this._iWattage = systemChannel.iWattage;
         }
 
         public SystemChannelDataT16(string sName, string sProductName, string sProductID, int iWattage, int iLength, int iCount, int iLeg, int iFrame, int iLB, int iMontageType, int iEmgCount, ProductSystemUnitData unit, ProductSystemOptikData Optik, ProductSystemVIVATypeData VIVAType, ProductSystemVIVADimTypeData VIVADimType, ProductSystemVIVAEmgTypeData VIVAEmgType, ProductSystemT16EndSetTypeData T16EndSetType, ProductSystemReflectorTypeData ReflectorType, ProductSystemMountingKitTypeData MountingKitType, ProductSystemBracketTypeData BracketType, ProductSystemSuspensionTypeData SuspensionType) : base(sName, sProductName, sProductID, iLength, iCount, iLeg, iFrame, iLB, iMontageType, iEmgCount, Optik, VIVAType, VIVADimType, VIVAEmgType, T16EndSetType, ReflectorType, MountingKitType, BracketType, SuspensionType)
