@@ -19,12 +19,13 @@ namespace SL2Conf.Product
 		}
 
 		/// <summary>
-		/// Takes over the light colour and RGB flag on top of what the base copy constructor takes.
+		/// Takes over the light colour, RGB flag and LED bar count on top of what the base copy constructor takes.
 		/// </summary>
 		public ProductSingleLuminaireDataLED(ProductSingleLuminaireDataLED productSingleLuminaire) : base(productSingleLuminaire)
 		{
 			this._lightLightColor = productSingleLuminaire.LightLightColor;
 			this._isRgb = productSingleLuminaire.IsRgb;
+			this._ledBarCount = productSingleLuminaire.LedBarCount;
 		}
 
 		/// <summary>
