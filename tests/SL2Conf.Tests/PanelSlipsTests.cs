@@ -47,11 +47,11 @@ namespace SL2Conf.Tests
             Application.DoEvents();
         }
 
-        // Raises TreeNodeNameChanged (ProjectControl's private backing field q) as a channel delete raises it.
-        private static void ChannelDeleted(object Luminaire)
+        // Raises TreeNodeNameChanged (ProjectControl's private backing field q) as a rename or a channel delete raises it.
+        private static void NameChanged(object Item)
         {
             TreeNodeNameChangedHandler q = (TreeNodeNameChangedHandler)typeof(ProjectControl).GetField("q", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            q(null, new TreeNodeEventArgs(Luminaire, null, null, Luminaire));
+            q(null, new TreeNodeEventArgs(Item, null, null, Item));
         }
 
         // Raises SystemChannelMontageTemplate (ProjectControl's private backing field u) as selecting a
@@ -84,7 +84,36 @@ namespace SL2Conf.Tests
 
                 foreach (object Other in new object[] { new SystemLuminaireDataT16 { sName = "E" }, new SystemLuminaireDataLED { sName = "F" },
                                                         new CornerLuminaireT16Data { sName = "G" }, new CornerLuminaireLedData { sName = "H" } })
-                    ChannelDeleted(Other);
+                    NameChanged(Other);
+
+                Assert.Equal("A B C D", string.Join(" ", A.sName, B.sName, C.sName, D.sName));
+            }
+        }
+
+        // A rename in the tree raises TreeNodeNameChanged with the renamed item. The panels of
+        // single luminaires and channels, which hold the last item of either light technology
+        // shown, keep their names when an item of the other one is renamed.
+        [Fact]
+        public void RenamingAnotherItemKeepsTheShownItemsName()
+        {
+            PropertiesSingleLuminaireControlT16 SingleT16 = new PropertiesSingleLuminaireControlT16();
+            PropertiesSingleLuminaireControlLED SingleLED = new PropertiesSingleLuminaireControlLED();
+            PropertiesSystemChannelControlT16 ChannelT16 = new PropertiesSystemChannelControlT16();
+            PropertiesSystemChannelControlLED ChannelLED = new PropertiesSystemChannelControlLED();
+            using (Show(SingleT16, SingleLED, ChannelT16, ChannelLED))
+            {
+                SingleLuminaireDataT16 A = new SingleLuminaireDataT16 { sName = "A" };
+                SingleLuminaireDataLED B = new SingleLuminaireDataLED { sName = "B" };
+                SystemChannelDataT16 C = new SystemChannelDataT16 { sName = "C" };
+                SystemChannelDataLED D = new SystemChannelDataLED { sName = "D" };
+                SingleT16.SetData(A, Products);
+                SingleLED.SetData(B, Products);
+                ChannelT16.SetData(C, Products);
+                ChannelLED.SetData(D, Products, false);
+
+                foreach (object Renamed in new object[] { new SingleLuminaireDataLED { sName = "E" }, new SingleLuminaireDataT16 { sName = "F" },
+                                                          new SystemChannelDataLED { sName = "G" }, new SystemChannelDataT16 { sName = "H" } })
+                    NameChanged(Renamed);
 
                 Assert.Equal("A B C D", string.Join(" ", A.sName, B.sName, C.sName, D.sName));
             }

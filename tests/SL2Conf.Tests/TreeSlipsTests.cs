@@ -148,6 +148,37 @@ namespace SL2Conf.Tests
             }));
         }
 
+        // "Save Projects?" answered Yes before File › New, but the Save As dialog left without OK;
+        // then File › Save into a folder that is gone: the changes are still unsaved, so the
+        // project stays modified and File › New leaves it in place.
+        [Fact]
+        public void CancelledOrFailedSaveKeepsTheProjectModified()
+        {
+            Assert.Equal(new[] { true, true }, Fresh.Program(() =>
+            {
+                SL2ConfMainForm MainForm;
+                using (new Answering(DialogResult.No))
+                {
+                    MainForm = new SL2ConfMainForm();
+                    MainForm.Show();
+                    Application.DoEvents();
+                }
+                // Yes to the prompt and to the error message; Yes is not OK to the Save As dialog.
+                using (MainForm)
+                using (new Answering(DialogResult.Yes))
+                {
+                    ProjectControl Projects = (ProjectControl)MainForm.Controls.Find("ProjectControl", true)[0];
+                    ToolStripItemCollection FileMenu = ((ToolStripMenuItem)MainForm.MainMenuStrip.Items[0]).DropDownItems;
+                    Projects.bModified = true;
+                    FileMenu[0].PerformClick();
+                    bool bAfterNew = Projects.bModified;
+                    MainForm.sFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "P.sl2");
+                    FileMenu[3].PerformClick();
+                    return new[] { bAfterNew, Projects.bModified };
+                }
+            }));
+        }
+
         // A channel's count raised in its panel and applied: the luminaire stores the length that
         // its label shows, which its panel, the saved file and the parts list read.
         [Fact]
