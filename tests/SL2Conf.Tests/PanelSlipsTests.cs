@@ -216,6 +216,23 @@ namespace SL2Conf.Tests
             }
         }
 
+        // Reselecting a calculated system luminaire with a frame shows its stored real length, in
+        // the T16 and the LED panel.
+        [Fact]
+        public void SystemLuminaireWithAFrameShowsItsStoredRealLength()
+        {
+            PropertiesSystemLuminaireControlT16 T16 = new PropertiesSystemLuminaireControlT16();
+            PropertiesSystemLuminaireControlLED LED = new PropertiesSystemLuminaireControlLED();
+            using (Show(T16, LED))
+            {
+                T16.SetData(new SystemLuminaireDataT16 { iFrame = 1, nLengthDemand = 3.0, nLengthReal = 2.9 }, Products);
+                LED.SetData(new SystemLuminaireDataLED { iFrame = 1, nLengthDemand = 3.0, nLengthReal = 2.9 }, Products);
+
+                foreach (Control Panel in new Control[] { T16, LED })
+                    Assert.Equal(2.9, Convert.ToDouble(Find<UltraNumericEditor>(Panel, "tbLengthReal").Value));
+            }
+        }
+
         // Reselecting a calculated corner luminaire of form U shows its stored real lengths and
         // their thermal expansion, in the T16 and the LED panel.
         [Fact]
