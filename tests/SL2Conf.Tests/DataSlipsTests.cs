@@ -27,6 +27,24 @@ namespace SL2Conf.Tests
             }));
         }
 
+        // A corner's emergency units, shared over its legs by their bars as the parts list does it,
+        // all reach a leg: four over three legs of two bars each give 1, 1 and 2.
+        [Fact]
+        public void CornerEmergencyUnitsAreAllSharedOverItsLegs()
+        {
+            CornerLuminaireT16Data Corner = new CornerLuminaireT16Data { iEmgCount = 4 };
+            for (int iLeg = 0; iLeg < 3; iLeg++)
+            {
+                SystemLuminaireDataT16 Leg = new SystemLuminaireDataT16();
+                Leg.AddSystemChannel(new SystemChannelDataT16 { iWattage = 28, iCount = 2, Unit = new ProductSystemUnitData(1) });
+                Corner.AddSystemLuminaire(Leg);
+            }
+
+            Corner.SpreadEmgsToLegs();
+
+            Assert.Equal(new[] { 1, 1, 2 }, Corner.SystemLuminaires.Select(Leg => Leg.iEmgCount).ToArray());
+        }
+
         // A T16, then an LED corner luminaire inserted and, not yet configured, File › Save and
         // File › Open: the project copy that the parts list is made from can be made, and every
         // item and project is saved and opens again.
