@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +8,7 @@ using Draviza.SL2Conf;
 using Draviza.SL2Conf.Data;
 using Draviza.SL2Conf.Product;
 using Draviza.Translation;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using SL2Conf.Data;
 using Xunit;
@@ -230,6 +232,25 @@ namespace SL2Conf.Tests
 
                 foreach (Control Panel in new Control[] { T16, LED })
                     Assert.Equal(2.9, Convert.ToDouble(Find<UltraNumericEditor>(Panel, "tbLengthReal").Value));
+            }
+        }
+
+        // A calculation with several results lists their wattages sorted, not in the results
+        // order: OK returns the place in the results of the wattage picked.
+        [Fact]
+        public void ResultsDialogReturnsThePickedWattagesPlaceInTheResults()
+        {
+            using (ResultsForm Dialog = new ResultsForm { bResultsFromSystemLuminaireCalculation = true })
+            {
+                Dialog.arMultipleResultProductSystemChannels = new[] { 54, 28, 35 }.Select(iWattage => new List<ProductSystemChannelT16Data> { new ProductSystemChannelT16Data { iWattage = iWattage } }).ToList();
+                Dialog.Show();
+                Application.DoEvents();
+                UltraComboEditor Wattage = Find<UltraComboEditor>(Dialog, "cbWattage");
+                Wattage.SelectedItem = Wattage.Items.Cast<ValueListItem>().First(Item => Item.DisplayText == "54 W");
+
+                Click(Dialog, "btOK");
+
+                Assert.Equal(0, Dialog.iIndex);
             }
         }
 
