@@ -49,19 +49,19 @@ namespace SL2Conf.Tests
             Application.DoEvents();
         }
 
-        // Raises TreeNodeNameChanged (ProjectControl's private backing field q) as a rename or a channel delete raises it.
+        // Raises TreeNodeNameChanged (ProjectControl's private backing field) as a rename or a channel delete raises it.
         private static void NameChanged(object Item)
         {
-            TreeNodeNameChangedHandler q = (TreeNodeNameChangedHandler)typeof(ProjectControl).GetField("q", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            q(null, new TreeNodeEventArgs(Item, null, null, Item));
+            TreeNodeNameChangedHandler Handlers = (TreeNodeNameChangedHandler)typeof(ProjectControl).GetField("_TreeNodeNameChanged", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Handlers(null, new TreeNodeEventArgs(Item, null, null, Item));
         }
 
-        // Raises SystemChannelMontageTemplate (ProjectControl's private backing field u) as selecting a
+        // Raises SystemChannelMontageTemplate (ProjectControl's private backing field) as selecting a
         // channel of a luminaire with more than one channel raises it, with the luminaire's channel 0.
         private static void MontageTemplate(SystemChannelDataBase Template)
         {
-            SystemChannelMontageTemplateHandler u = (SystemChannelMontageTemplateHandler)typeof(ProjectControl).GetField("u", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            u(null, new SystemChannelEventArgs(Template));
+            SystemChannelMontageTemplateHandler Handlers = (SystemChannelMontageTemplateHandler)typeof(ProjectControl).GetField("_SystemChannelMontageTemplate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Handlers(null, new SystemChannelEventArgs(Template));
         }
 
         // Deleting a channel, or the tree dropping an unconfigured one, raises TreeNodeNameChanged with the

@@ -27,8 +27,8 @@ namespace Draviza.SL2Conf
 		{
 			// The event is static and stores its handlers in a static field, so a subscriber stays
 			// attached across every ProjectControl instance until it unsubscribes explicitly.
-			add { p += value; }
-			remove { p -= value; }
+			add { _TreeNodeSelected += value; }
+			remove { _TreeNodeSelected -= value; }
 		}
 
 		// Tree node selected: end
@@ -36,8 +36,8 @@ namespace Draviza.SL2Conf
 		// Tree node name changed: start
 		public static event TreeNodeNameChangedHandler TreeNodeNameChanged
 		{
-			add { q += value; }
-			remove { q -= value; }
+			add { _TreeNodeNameChanged += value; }
+			remove { _TreeNodeNameChanged -= value; }
 		}
 
 		// Tree node name changed: end
@@ -45,8 +45,8 @@ namespace Draviza.SL2Conf
 		// File name changed: start
 		public static event FileNameChangedHandler FileNameChanged
 		{
-			add { r += value; }
-			remove { r -= value; }
+			add { _FileNameChanged += value; }
+			remove { _FileNameChanged -= value; }
 		}
 
 		// File name changed: end
@@ -54,8 +54,8 @@ namespace Draviza.SL2Conf
 		// Based project data: start
 		public static event BasedProjectDataHandler BasedProjectData
 		{
-			add { s += value; }
-			remove { s -= value; }
+			add { _BasedProjectData += value; }
+			remove { _BasedProjectData -= value; }
 		}
 
 		// Based project data: end
@@ -63,8 +63,8 @@ namespace Draviza.SL2Conf
 		// Enable main menu items: start
 		public static event EnableMainMenuItemsHandler EnableMainMenuItems
 		{
-			add { t += value; }
-			remove { t -= value; }
+			add { _EnableMainMenuItems += value; }
+			remove { _EnableMainMenuItems -= value; }
 		}
 
 		// Enable main menu items: end
@@ -72,8 +72,8 @@ namespace Draviza.SL2Conf
 		// System channel montage template: start
 		public static event SystemChannelMontageTemplateHandler SystemChannelMontageTemplate
 		{
-			add { u += value; }
-			remove { u -= value; }
+			add { _SystemChannelMontageTemplate += value; }
+			remove { _SystemChannelMontageTemplate -= value; }
 		}
 
 		// System channel montage template: end
@@ -81,8 +81,8 @@ namespace Draviza.SL2Conf
 		// System luminaire emergency template: start
 		public static event SystemLuminaireEmergencyTemplateHandler SystemLuminaireEmergencyTemplate
 		{
-			add { v += value; }
-			remove { v -= value; }
+			add { _SystemLuminaireEmergencyTemplate += value; }
+			remove { _SystemLuminaireEmergencyTemplate -= value; }
 		}
 
 		// System luminaire emergency template: end
@@ -90,8 +90,8 @@ namespace Draviza.SL2Conf
 		// Corner luminaire emergency template: start
 		public static event CornerLuminaireEmergencyTemplateHandler CornerLuminaireEmergencyTemplate
 		{
-			add { w += value; }
-			remove { w -= value; }
+			add { _CornerLuminaireEmergencyTemplate += value; }
+			remove { _CornerLuminaireEmergencyTemplate -= value; }
 		}
 
 		// Corner luminaire emergency template: end
@@ -99,8 +99,8 @@ namespace Draviza.SL2Conf
 		// Show unconfigured message: start
 		public static event ShowUnConfiguredMessageHandler ShowUnConfiguredMessage
 		{
-			add { x += value; }
-			remove { x -= value; }
+			add { _ShowUnConfiguredMessage += value; }
+			remove { _ShowUnConfiguredMessage -= value; }
 		}
 
 		// Show unconfigured message: end
@@ -108,8 +108,8 @@ namespace Draviza.SL2Conf
 		// Print result data: start
 		public static event PrintResultDataHandler PrintResultData
 		{
-			add { y += value; }
-			remove { y -= value; }
+			add { _PrintResultData += value; }
+			remove { _PrintResultData -= value; }
 		}
 
 		// Print result data: end
@@ -117,8 +117,8 @@ namespace Draviza.SL2Conf
 		// Print results data: start
 		public static event PrintResultsDataHandler PrintResultsData
 		{
-			add { z += value; }
-			remove { z -= value; }
+			add { _PrintResultsData += value; }
+			remove { _PrintResultsData -= value; }
 		}
 
 		// Print results data: end
@@ -126,8 +126,8 @@ namespace Draviza.SL2Conf
 		// Export result data: start
 		public static event ExportResultDataHandler ExportResultData
 		{
-			add { aa += value; }
-			remove { aa -= value; }
+			add { _ExportResultData += value; }
+			remove { _ExportResultData -= value; }
 		}
 
 		// Export result data: end
@@ -135,8 +135,8 @@ namespace Draviza.SL2Conf
 		// Export results data: start
 		public static event ExportResultsDataHandler ExportResultsData
 		{
-			add { ab += value; }
-			remove { ab -= value; }
+			add { _ExportResultsData += value; }
+			remove { _ExportResultsData -= value; }
 		}
 
 		// Export results data: end
@@ -144,8 +144,8 @@ namespace Draviza.SL2Conf
 		// Translate result data: start
 		public static event TranslateResultDataHandler TranslateResultData
 		{
-			add { ac += value; }
-			remove { ac -= value; }
+			add { _TranslateResultData += value; }
+			remove { _TranslateResultData -= value; }
 		}
 
 		// Translate result data: end
@@ -153,8 +153,8 @@ namespace Draviza.SL2Conf
 		// Translate results data: start
 		public static event TranslateResultsDataHandler TranslateResultsData
 		{
-			add { ad += value; }
-			remove { ad -= value; }
+			add { _TranslateResultsData += value; }
+			remove { _TranslateResultsData -= value; }
 		}
 
 		#endregion
@@ -255,7 +255,7 @@ namespace Draviza.SL2Conf
 						// The delegate is copied to a local before the null check, so an
 						// unsubscribe between the check and the call cannot leave a null to
 						// invoke.
-						TranslateResultDataHandler translateResultData = ac;
+						TranslateResultDataHandler translateResultData = _TranslateResultData;
 						if (translateResultData != null)
 						{
 							translateResultData();
@@ -263,7 +263,7 @@ namespace Draviza.SL2Conf
 					}
 					else if (nodeData.objValue is ResultsData)
 					{
-						TranslateResultsDataHandler translateResultsData = ad;
+						TranslateResultsDataHandler translateResultsData = _TranslateResultsData;
 						if (translateResultsData != null)
 						{
 							translateResultsData();
@@ -302,7 +302,7 @@ namespace Draviza.SL2Conf
 						if (projectData != null)
 						{
 							nodeData.Text = projectData.sName;
-							BasedProjectDataHandler projDat = s;
+							BasedProjectDataHandler projDat = _BasedProjectData;
 							if (projDat != null)
 							{
 								// Subscribers of BasedProjectData get the project resolved from

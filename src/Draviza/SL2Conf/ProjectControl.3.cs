@@ -379,20 +379,20 @@ namespace Draviza.SL2Conf
 							scData=slData.SystemChannels[0] as SystemChannelDataBase;
 						}
 
-						if(u!=null)
+						if(_SystemChannelMontageTemplate!=null)
 						{
-							u(this,new SystemChannelEventArgs(scData));
+							_SystemChannelMontageTemplate(this,new SystemChannelEventArgs(scData));
 						}
 
-						if(v!=null)
+						if(_SystemLuminaireEmergencyTemplate!=null)
 						{
-							v(this,new SystemLuminaireEventArgs(slData));
+							_SystemLuminaireEmergencyTemplate(this,new SystemLuminaireEventArgs(slData));
 						}	
 
 						// Clears the corner emergency count of an earlier selection.
-						if(w!=null)
+						if(_CornerLuminaireEmergencyTemplate!=null)
 						{
-							w(this,null);
+							_CornerLuminaireEmergencyTemplate(this,null);
 						}
 					}
 	
@@ -415,20 +415,20 @@ namespace Draviza.SL2Conf
 							scData = clData.SystemLuminaires[0].SystemChannels[0];
 						}
 
-						if(u!=null)
+						if(_SystemChannelMontageTemplate!=null)
 						{
-							u(this,new SystemChannelEventArgs(scData));
+							_SystemChannelMontageTemplate(this,new SystemChannelEventArgs(scData));
 						}
 
-						if(w!=null)
+						if(_CornerLuminaireEmergencyTemplate!=null)
 						{
-							w(this,new CornerLuminaireEventArgs(clData));
+							_CornerLuminaireEmergencyTemplate(this,new CornerLuminaireEventArgs(clData));
 						}	
 
 						// Clears the luminaire emergency count of an earlier selection.
-						if(v!=null)
+						if(_SystemLuminaireEmergencyTemplate!=null)
 						{
-							v(this,null);
+							_SystemLuminaireEmergencyTemplate(this,null);
 						}
 					}
 				}
@@ -437,27 +437,27 @@ namespace Draviza.SL2Conf
 				// node raises it with false,false.
 				if((unt as UltraTreeNodeData).objValue as ResultData!=null || (unt as UltraTreeNodeData).objValue as ResultsData!=null)
 				{
-					if(t!=null)
+					if(_EnableMainMenuItems!=null)
 					{
-						t(this,new EnableMainMenuItemsEventArgs(true,true));
+						_EnableMainMenuItems(this,new EnableMainMenuItemsEventArgs(true,true));
 					}
 				}
 				else
 				{
-					if(t!=null)
+					if(_EnableMainMenuItems!=null)
 					{
-						t(this,new EnableMainMenuItemsEventArgs(false,false));
+						_EnableMainMenuItems(this,new EnableMainMenuItemsEventArgs(false,false));
 					}
 				}
 				
-				if(s!=null)
+				if(_BasedProjectData!=null)
 				{
-					s(this,new ProjectDataEventArgs(GetBasedProject(unt)));
+					_BasedProjectData(this,new ProjectDataEventArgs(GetBasedProject(unt)));
 				}
 
 				if((unt as UltraTreeNodeData).objValue as ResultData!=null)
 				{
-					if(p!=null)
+					if(_TreeNodeSelected!=null)
 					{
 						RootData rdTemp=new RootData();
 						// The Result node sits two levels under the project: project, then area,
@@ -473,12 +473,12 @@ namespace Draviza.SL2Conf
 
 						object oParent=null;
 						if(unt.Parent!=null){oParent=(unt.Parent as UltraTreeNodeData).objValue;}
-						p(this,new TreeNodeEventArgs((unt as UltraTreeNodeData).objValue,ProductRoot,rdTemp,oParent));
+						_TreeNodeSelected(this,new TreeNodeEventArgs((unt as UltraTreeNodeData).objValue,ProductRoot,rdTemp,oParent));
 					}
 				}
 				else if((unt as UltraTreeNodeData).objValue as ResultsData!=null)
 				{
-					if(p!=null)
+					if(_TreeNodeSelected!=null)
 					{
 						object oParent=null;
 						if(unt.Parent!=null){oParent=(unt.Parent as UltraTreeNodeData).objValue;}
@@ -491,19 +491,19 @@ namespace Draviza.SL2Conf
 						rdTemp.ClearProjects();
 						rdTemp.AddProject(pdTemp);
 
-						p(this,new TreeNodeEventArgs((unt as UltraTreeNodeData).objValue,ProductRoot,rdTemp,oParent));
+						_TreeNodeSelected(this,new TreeNodeEventArgs((unt as UltraTreeNodeData).objValue,ProductRoot,rdTemp,oParent));
 					}
 				}
 				else
 				{
-					if(p!=null)
+					if(_TreeNodeSelected!=null)
 					{
 						object oParent=null;
 						if(unt.Parent!=null){oParent=(unt.Parent as UltraTreeNodeData).objValue;}
 
 						// For every other node the handler gets the full ProjectRoot rather than a
 						// trimmed copy.
-						p(this,new TreeNodeEventArgs((unt as UltraTreeNodeData).objValue,ProductRoot,ProjectRoot,oParent));
+						_TreeNodeSelected(this,new TreeNodeEventArgs((unt as UltraTreeNodeData).objValue,ProductRoot,ProjectRoot,oParent));
 					}
 				}
 			}

@@ -45,10 +45,10 @@ namespace Draviza.SL2Conf
 						{
 							ProjectData PD = ND.objValue as ProjectData;
 							PD.sName = ND.Text;
-							// The event field q is copied to a local before the null check so that
-							// a handler removed between the check and the call cannot cause a null
-							// invocation.
-							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = q;
+							// The event field _TreeNodeNameChanged is copied to a local before the null
+							// check so that a handler removed between the check and the call cannot
+							// cause a null invocation.
+							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = _TreeNodeNameChanged;
 							if(ND_TreeNodeNameChanged != null)
 							{
 								object OnBase = null;
@@ -66,7 +66,7 @@ namespace Draviza.SL2Conf
 						{
 							AreaData AD = ND.objValue as AreaData;
 							AD.sName = ND.Text;
-							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = q;
+							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = _TreeNodeNameChanged;
 							if(ND_TreeNodeNameChanged != null)
 							{
 								object OnBase = null;
@@ -80,7 +80,7 @@ namespace Draviza.SL2Conf
 						{
 							SL2Conf.Data.SingleLuminaireDataBase data = ND.objValue as SL2Conf.Data.SingleLuminaireDataBase;
 							data.sName = ND.Text;
-							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = q;
+							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = _TreeNodeNameChanged;
 							if(ND_TreeNodeNameChanged != null)
 							{
 								object OnBase = null;
@@ -94,7 +94,7 @@ namespace Draviza.SL2Conf
 						{
 							SystemLuminaireBaseData data = ND.objValue as SystemLuminaireBaseData;
 							data.sName = ND.Text;
-							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = q;
+							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = _TreeNodeNameChanged;
 							if(ND_TreeNodeNameChanged != null)
 							{
 								object OnBase = null;
@@ -108,7 +108,7 @@ namespace Draviza.SL2Conf
 						{
 							global::SL2Conf.Data.CornerLuminaireBaseData data = ND.objValue as global::SL2Conf.Data.CornerLuminaireBaseData;
 							data.sName = ND.Text;
-							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = q;
+							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = _TreeNodeNameChanged;
 							if(ND_TreeNodeNameChanged != null)
 							{
 								object OnBase = null;
@@ -122,7 +122,7 @@ namespace Draviza.SL2Conf
 						{
 							Draviza.SL2Conf.Data.SystemChannelDataBase data = ND.objValue as Draviza.SL2Conf.Data.SystemChannelDataBase;
 							data.sName = ND.Text;
-							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = q;
+							TreeNodeNameChangedHandler ND_TreeNodeNameChanged = _TreeNodeNameChanged;
 							if(ND_TreeNodeNameChanged != null)
 							{
 								object OnBase = null;

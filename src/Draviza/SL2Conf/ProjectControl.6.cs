@@ -227,13 +227,13 @@ namespace Draviza.SL2Conf
                                 string sLength = translationData.Translate("txtLength", "Length") + " " + string.Format("{0:0.000}", systemLuminairData.CalculateLengthReal() / 1000.0) + "m";
                                 nodeSystemLuminaire.Text = string.Format("{0} {1} - {2}", sCount, systemLuminairData.sName, sLength);
                                 // raise Event
-                                if(q != null) {
+                                if(_TreeNodeNameChanged != null) {
                                     object objDataParentParent = null;
                                     if(nodeSelected.Parent != null) {
                                         UltraTreeNodeData treeNodeData = (nodeSelected.Parent as UltraTreeNodeData);
                                         objDataParentParent			   = treeNodeData.objValue;
                                     }
-                                    q(this, new TreeNodeEventArgs(systemLuminairData, null, null, objDataParentParent));								
+                                    _TreeNodeNameChanged(this, new TreeNodeEventArgs(systemLuminairData, null, null, objDataParentParent));								
                                 }
                                 bModified = true;
                             }
@@ -255,13 +255,13 @@ namespace Draviza.SL2Conf
                                 string sLength = translationData.Translate("txtLength", "Length") + " " + string.Format("{0:0.000}", cornerLuminairData.CalculateLengthReal() / 1000.0) + "m";
                                 nodeCornerLuminaire.Text = string.Format("{0} {1} - {2}", sCount, cornerLuminairData.sName, sLength);
                                 // raise Event
-                                if(q != null) {
+                                if(_TreeNodeNameChanged != null) {
                                     object objDataParentParent = null;
                                     if(nodeSelected.Parent != null) {
                                         UltraTreeNodeData treeNodeData = (nodeSelected.Parent as UltraTreeNodeData);
                                         objDataParentParent			   = treeNodeData.objValue;
                                     }
-                                    q(this, new TreeNodeEventArgs(cornerLuminairData, null, null, objDataParentParent));								
+                                    _TreeNodeNameChanged(this, new TreeNodeEventArgs(cornerLuminairData, null, null, objDataParentParent));								
                                 }
                                 bModified = true;
                             }
@@ -297,9 +297,9 @@ namespace Draviza.SL2Conf
                         double dLength = systemLuminaireData.CalculateLengthReal() / 1000.0;
                         nodeSystemLuminaire.Text = systemLuminaireData.sName + " - " + translationData.Translate("txtLength", "Length") + " "+ string.Format("{0:0.000}", dLength) + "m";
                         // raise Event
-                        if(q != null) {
+                        if(_TreeNodeNameChanged != null) {
                             // The event carries no parent data, only the changed luminaire.
-                            q(this, new TreeNodeEventArgs(systemLuminaireData, null, null, null));								
+                            _TreeNodeNameChanged(this, new TreeNodeEventArgs(systemLuminaireData, null, null, null));								
                         }
                         bModified = true;
                     }
@@ -419,8 +419,8 @@ namespace Draviza.SL2Conf
                 // reflect the loaded data.
                 BuildTree();                
                 // raise event FileName
-                if(r != null) {
-                    r(this, new FileNameEventArgs(sFileName));
+                if(_FileNameChanged != null) {
+                    _FileNameChanged(this, new FileNameEventArgs(sFileName));
                 }
             }
             catch (Exception exc) {
@@ -445,8 +445,8 @@ namespace Draviza.SL2Conf
                 // save current data
                 ProjectRoot.SaveSL2(sFileName);
                 // raise event
-                if(r != null) {
-                    r(this, new FileNameEventArgs(sFileName));
+                if(_FileNameChanged != null) {
+                    _FileNameChanged(this, new FileNameEventArgs(sFileName));
                 }
             }
             catch (Exception exc) {
@@ -473,13 +473,13 @@ namespace Draviza.SL2Conf
                     // Print acts only on a result node or a results node; any other selected node
                     // does nothing.
                     if(nodeSelected.objValue is ResultData) {
-                        if(y != null) {
-                            y();
+                        if(_PrintResultData != null) {
+                            _PrintResultData();
                         }
                     }
                     else if(nodeSelected.objValue is ResultsData) {
-                        if(z != null) {
-                            z();
+                        if(_PrintResultsData != null) {
+                            _PrintResultsData();
                         }
                     }
                 }
@@ -498,13 +498,13 @@ namespace Draviza.SL2Conf
                     // Export works like print: a single result and the results collection each
                     // have their own handler, and any other node is ignored.
                     if(nodeSelected.objValue is ResultData) {
-                        if(aa != null) {
-                            aa();
+                        if(_ExportResultData != null) {
+                            _ExportResultData();
                         }
                     }
                     else if(nodeSelected.objValue is ResultsData) {
-                        if(ab != null) {
-                            ab();
+                        if(_ExportResultsData != null) {
+                            _ExportResultsData();
                         }
                     }
                 }
@@ -784,9 +784,9 @@ namespace Draviza.SL2Conf
                 TranslationData translationData = new TranslationData(this.Name);
 
                 // The status message is sent only when a status bar handler is attached.
-                if(x != null){
+                if(_ShowUnConfiguredMessage != null){
                     string sMsg = translationData.Translate("msgUnConfiguredItem", "Not configured items will be removed from the project.");
-                    x(this, new StatusBarEventArgs(sMsg));				
+                    _ShowUnConfiguredMessage(this, new StatusBarEventArgs(sMsg));				
                 }
             }
             catch (Exception) {

@@ -21,21 +21,21 @@ namespace Draviza.SL2Conf
 		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ProjectControl_Toolbars_Dock_Area_Bottom;
 
 		// Backing fields of the static events declared in ProjectControl.2.cs
-		private static TreeNodeSelectedHandler p;
-		private static TreeNodeNameChangedHandler q;
-		private static FileNameChangedHandler r;
-		private static BasedProjectDataHandler s;
-		private static EnableMainMenuItemsHandler t;
-		private static SystemChannelMontageTemplateHandler u;
-		private static SystemLuminaireEmergencyTemplateHandler v;
-		private static CornerLuminaireEmergencyTemplateHandler w;
-		private static ShowUnConfiguredMessageHandler x;
-		private static PrintResultDataHandler y;
-		private static PrintResultsDataHandler z;
-		private static ExportResultDataHandler aa;
-		private static ExportResultsDataHandler ab;
-		private static TranslateResultDataHandler ac;
-		private static TranslateResultsDataHandler ad;
+		private static TreeNodeSelectedHandler _TreeNodeSelected;
+		private static TreeNodeNameChangedHandler _TreeNodeNameChanged;
+		private static FileNameChangedHandler _FileNameChanged;
+		private static BasedProjectDataHandler _BasedProjectData;
+		private static EnableMainMenuItemsHandler _EnableMainMenuItems;
+		private static SystemChannelMontageTemplateHandler _SystemChannelMontageTemplate;
+		private static SystemLuminaireEmergencyTemplateHandler _SystemLuminaireEmergencyTemplate;
+		private static CornerLuminaireEmergencyTemplateHandler _CornerLuminaireEmergencyTemplate;
+		private static ShowUnConfiguredMessageHandler _ShowUnConfiguredMessage;
+		private static PrintResultDataHandler _PrintResultData;
+		private static PrintResultsDataHandler _PrintResultsData;
+		private static ExportResultDataHandler _ExportResultData;
+		private static ExportResultsDataHandler _ExportResultsData;
+		private static TranslateResultDataHandler _TranslateResultData;
+		private static TranslateResultsDataHandler _TranslateResultsData;
 		
 		public bool bModified = false;
 
