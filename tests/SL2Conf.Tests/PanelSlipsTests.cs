@@ -65,7 +65,7 @@ namespace SL2Conf.Tests
         }
 
         // Deleting a channel, or the tree dropping an unconfigured one, raises TreeNodeNameChanged with the
-        // channel's luminaire (ProjectControl.6.cs). Panels showing other luminaires keep their names.
+        // channel's luminaire (ProjectControl.DataCommands.cs). Panels showing other luminaires keep their names.
         [Fact]
         public void DeletingAChannelOfAnotherLuminaireKeepsTheShownLuminairesName()
         {

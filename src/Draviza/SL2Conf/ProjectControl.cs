@@ -20,7 +20,7 @@ namespace Draviza.SL2Conf
 		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ProjectControl_Toolbars_Dock_Area_Top;
 		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ProjectControl_Toolbars_Dock_Area_Bottom;
 
-		// Backing fields of the static events declared in ProjectControl.2.cs
+		// Backing fields of the static events declared in ProjectControl.Events.cs
 		private static TreeNodeSelectedHandler _TreeNodeSelected;
 		private static TreeNodeNameChangedHandler _TreeNodeNameChanged;
 		private static FileNameChangedHandler _FileNameChanged;
