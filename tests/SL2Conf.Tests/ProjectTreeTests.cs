@@ -16,7 +16,7 @@ using Xunit;
 
 namespace SL2Conf.Tests
 {
-    public class TreeSlipsTests
+    public class ProjectTreeTests
     {
         // Edit › Paste of an area, a single and a system luminaire: New, Open and Exit ask to save
         // only when bModified is set.

@@ -17,11 +17,11 @@ namespace SL2Conf.Tests
 {
     /// <summary>The properties panels, each on a shown form and fed by SetData as PropertiesControl feeds it.</summary>
     [Collection("Program")]
-    public class PanelSlipsTests
+    public class PropertiesPanelTests
     {
         private readonly ProductRootData Products = new ProductRootData();
 
-        public PanelSlipsTests()
+        public PropertiesPanelTests()
         {
             // As the program does before any panel is made, and as ProjectControl loads the catalogue.
             LocalizationData.Initialize(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL2Translation.xml"), "SL2Conf");

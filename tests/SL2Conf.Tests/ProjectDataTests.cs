@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SL2Conf.Tests
 {
-    public class DataSlipsTests
+    public class ProjectDataTests
     {
         // Edit › Copy and Paste of an LED system luminaire, File › Save, File › Open: the copy
         // keeps its light colour.
