@@ -109,7 +109,7 @@ namespace Draviza.SL2Conf
                             // Form L needs legs A and B of at least 1.126 m to enable Calculate.
                             // Red only marks values at or below zero, so a 0.5 m leg stays white
                             // while Calculate remains disabled.
-                            if (Convert.ToDouble(tbLengthDemandA.Value) >= 1.126 && Convert.ToDouble(tbLengthDemandB.Value) >= 1.126)
+                            if (Convert.ToDouble(tbLengthDemandA.Value) >= SL2ConfConst.LedMinLengthFormALegA && Convert.ToDouble(tbLengthDemandB.Value) >= SL2ConfConst.LedMinLengthFormALegB)
                                 this.btCalculate.Enabled = true;
                             else
                                 this.btCalculate.Enabled = false;
@@ -122,7 +122,7 @@ namespace Draviza.SL2Conf
                                 this.tbLengthDemandA.Appearance.BackColor = Color.Red;
                             // For form U, the red mark on leg B uses
                             // SL2ConfConst.nMinLengthFormBLegB, while the enable check below uses
-                            // the literal 1.646. Both have to change together.
+                            // SL2ConfConst.LedMinLengthFormBLegB.
                             if (Convert.ToDouble(tbLengthDemandB.Value) < SL2ConfConst.nMinLengthFormBLegB)
                                 this.tbLengthDemandB.Appearance.BackColor = Color.Red;
                             if (Convert.ToDouble(tbLengthDemandC.Value) <= 0)
@@ -130,7 +130,7 @@ namespace Draviza.SL2Conf
                             // Form U needs A and C of at least 1.126 m and B of at least 1.646 m.
                             // cbFormType_ValueChanged raises B to 1.646 when the form switches to
                             // U.
-                            if (Convert.ToDouble(tbLengthDemandA.Value) >= 1.126 && Convert.ToDouble(tbLengthDemandB.Value) >= 1.646 && Convert.ToDouble(tbLengthDemandC.Value) >= 1.126)
+                            if (Convert.ToDouble(tbLengthDemandA.Value) >= SL2ConfConst.LedMinLengthFormBLegA && Convert.ToDouble(tbLengthDemandB.Value) >= SL2ConfConst.LedMinLengthFormBLegB && Convert.ToDouble(tbLengthDemandC.Value) >= SL2ConfConst.LedMinLengthFormBLegC)
                                 this.btCalculate.Enabled = true;
                             else
                                 this.btCalculate.Enabled = false;
@@ -141,11 +141,11 @@ namespace Draviza.SL2Conf
                             this.tbLengthDemandC.Enabled = false;
                             // Form R uses the same 1.646 m minimum for both the red mark and the
                             // enable check on legs A and B. Leg C is not used.
-                            if (Convert.ToDouble(tbLengthDemandA.Value) < 1.646)
+                            if (Convert.ToDouble(tbLengthDemandA.Value) < SL2ConfConst.LedMinLengthFormCLegA)
                                 this.tbLengthDemandA.Appearance.BackColor = Color.Red;
-                            if (Convert.ToDouble(tbLengthDemandB.Value) < 1.646)
+                            if (Convert.ToDouble(tbLengthDemandB.Value) < SL2ConfConst.LedMinLengthFormCLegB)
                                 this.tbLengthDemandB.Appearance.BackColor = Color.Red;
-                            if (Convert.ToDouble(tbLengthDemandA.Value) >= 1.646 && Convert.ToDouble(tbLengthDemandB.Value) >= 1.646)
+                            if (Convert.ToDouble(tbLengthDemandA.Value) >= SL2ConfConst.LedMinLengthFormCLegA && Convert.ToDouble(tbLengthDemandB.Value) >= SL2ConfConst.LedMinLengthFormCLegB)
                                 this.btCalculate.Enabled = true;
                             else
                                 this.btCalculate.Enabled = false;
@@ -857,15 +857,15 @@ namespace Draviza.SL2Conf
                         this.pbFormType.Image = ilFormType.Images[(int)1];
                         // Form U needs leg B of at least 1.646 m, and form R needs both A and B at
                         // that length. Raising a value here fires its demand handler as well.
-                        if (System.Convert.ToDouble(this.tbLengthDemandB.Value) < 1.646)
-                            this.tbLengthDemandB.Value = 1.646;
+                        if (System.Convert.ToDouble(this.tbLengthDemandB.Value) < SL2ConfConst.LedMinLengthFormBLegB)
+                            this.tbLengthDemandB.Value = SL2ConfConst.LedMinLengthFormBLegB;
                         break;
                     case eProductCornerFormType.FormTypeR:
                         this.pbFormType.Image = ilFormType.Images[(int)3];
-                        if (System.Convert.ToDouble(this.tbLengthDemandA.Value) < 1.646)
-                            this.tbLengthDemandA.Value = 1.646;
-                        if (System.Convert.ToDouble(this.tbLengthDemandB.Value) < 1.646)
-                            this.tbLengthDemandB.Value = 1.646;
+                        if (System.Convert.ToDouble(this.tbLengthDemandA.Value) < SL2ConfConst.LedMinLengthFormCLegA)
+                            this.tbLengthDemandA.Value = SL2ConfConst.LedMinLengthFormCLegA;
+                        if (System.Convert.ToDouble(this.tbLengthDemandB.Value) < SL2ConfConst.LedMinLengthFormCLegB)
+                            this.tbLengthDemandB.Value = SL2ConfConst.LedMinLengthFormCLegB;
                         break;
                 }
 
