@@ -158,9 +158,9 @@ namespace Draviza.SL2Conf
                         // are equal. The comparison is exact on doubles, so 1.2 against 1.2001
                         // shows image 1.
                         if (Convert.ToDouble(tbLengthDemandA.Value) != Convert.ToDouble(tbLengthDemandC.Value))
-                            this.pbFormType.Image = ilFormType.Images[(int)1];
+                            this.pbFormType.Image = ilFormType.Images[1];
                         else
-                            this.pbFormType.Image = ilFormType.Images[(int)2];
+                            this.pbFormType.Image = ilFormType.Images[2];
                     }
                 }
 
@@ -851,17 +851,17 @@ namespace Draviza.SL2Conf
                 switch (eFormType)
                 {
                     case eProductCornerFormType.FormTypeL:
-                        this.pbFormType.Image = ilFormType.Images[(int)0];
+                        this.pbFormType.Image = ilFormType.Images[0];
                         break;
                     case eProductCornerFormType.FormTypeU:
-                        this.pbFormType.Image = ilFormType.Images[(int)1];
+                        this.pbFormType.Image = ilFormType.Images[1];
                         // Form U needs leg B of at least 1.646 m, and form R needs both A and B at
                         // that length. Raising a value here fires its demand handler as well.
                         if (System.Convert.ToDouble(this.tbLengthDemandB.Value) < SL2ConfConst.LedMinLengthFormBLegB)
                             this.tbLengthDemandB.Value = SL2ConfConst.LedMinLengthFormBLegB;
                         break;
                     case eProductCornerFormType.FormTypeR:
-                        this.pbFormType.Image = ilFormType.Images[(int)3];
+                        this.pbFormType.Image = ilFormType.Images[3];
                         if (System.Convert.ToDouble(this.tbLengthDemandA.Value) < SL2ConfConst.LedMinLengthFormCLegA)
                             this.tbLengthDemandA.Value = SL2ConfConst.LedMinLengthFormCLegA;
                         if (System.Convert.ToDouble(this.tbLengthDemandB.Value) < SL2ConfConst.LedMinLengthFormCLegB)
