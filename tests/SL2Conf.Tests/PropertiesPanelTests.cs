@@ -64,60 +64,47 @@ namespace SL2Conf.Tests
             Handlers(null, new SystemChannelEventArgs(Template));
         }
 
-        // Deleting a channel, or the tree dropping an unconfigured one, raises TreeNodeNameChanged with the
-        // channel's luminaire (ProjectControl.DataCommands.cs). Panels showing other luminaires keep their names.
+        // A rename in the tree raises TreeNodeNameChanged with the renamed item; deleting a channel, or
+        // the tree dropping an unconfigured one, raises it with the channel's luminaire
+        // (ProjectControl.DataCommands.cs). Every panel keeps the name of the item it shows, also where
+        // it holds the last item of the other light technology.
         [Fact]
-        public void DeletingAChannelOfAnotherLuminaireKeepsTheShownLuminairesName()
+        public void NameChangeOfAnotherItemKeepsTheShownItemsName()
         {
             PropertiesSystemLuminaireControlT16 SystemT16 = new PropertiesSystemLuminaireControlT16();
             PropertiesSystemLuminaireControlLED SystemLED = new PropertiesSystemLuminaireControlLED();
             PropertiesCornerLuminaireControlT16 CornerT16 = new PropertiesCornerLuminaireControlT16();
             PropertiesCornerLuminaireControlLED CornerLED = new PropertiesCornerLuminaireControlLED();
-            using (Show(SystemT16, SystemLED, CornerT16, CornerLED))
+            PropertiesSingleLuminaireControlT16 SingleT16 = new PropertiesSingleLuminaireControlT16();
+            PropertiesSingleLuminaireControlLED SingleLED = new PropertiesSingleLuminaireControlLED();
+            PropertiesSystemChannelControlT16 ChannelT16 = new PropertiesSystemChannelControlT16();
+            PropertiesSystemChannelControlLED ChannelLED = new PropertiesSystemChannelControlLED();
+            using (Show(SystemT16, SystemLED, CornerT16, CornerLED, SingleT16, SingleLED, ChannelT16, ChannelLED))
             {
                 SystemLuminaireDataT16 A = new SystemLuminaireDataT16 { sName = "A" };
                 SystemLuminaireDataLED B = new SystemLuminaireDataLED { sName = "B" };
                 CornerLuminaireT16Data C = new CornerLuminaireT16Data { sName = "C" };
                 CornerLuminaireLedData D = new CornerLuminaireLedData { sName = "D" };
+                SingleLuminaireDataT16 E = new SingleLuminaireDataT16 { sName = "E" };
+                SingleLuminaireDataLED F = new SingleLuminaireDataLED { sName = "F" };
+                SystemChannelDataT16 G = new SystemChannelDataT16 { sName = "G" };
+                SystemChannelDataLED H = new SystemChannelDataLED { sName = "H" };
                 SystemT16.SetData(A, Products);
                 SystemLED.SetData(B, Products);
                 CornerT16.SetData(C, Products);
                 CornerLED.SetData(D, Products);
+                SingleT16.SetData(E, Products);
+                SingleLED.SetData(F, Products);
+                ChannelT16.SetData(G, Products);
+                ChannelLED.SetData(H, Products, false);
 
-                foreach (object Other in new object[] { new SystemLuminaireDataT16 { sName = "E" }, new SystemLuminaireDataLED { sName = "F" },
-                                                        new CornerLuminaireT16Data { sName = "G" }, new CornerLuminaireLedData { sName = "H" } })
+                foreach (object Other in new object[] { new SystemLuminaireDataT16 { sName = "I" }, new SystemLuminaireDataLED { sName = "J" },
+                                                        new CornerLuminaireT16Data { sName = "K" }, new CornerLuminaireLedData { sName = "L" },
+                                                        new SingleLuminaireDataLED { sName = "M" }, new SingleLuminaireDataT16 { sName = "N" },
+                                                        new SystemChannelDataLED { sName = "O" }, new SystemChannelDataT16 { sName = "P" } })
                     NameChanged(Other);
 
-                Assert.Equal("A B C D", string.Join(" ", A.sName, B.sName, C.sName, D.sName));
-            }
-        }
-
-        // A rename in the tree raises TreeNodeNameChanged with the renamed item. The panels of
-        // single luminaires and channels, which hold the last item of either light technology
-        // shown, keep their names when an item of the other one is renamed.
-        [Fact]
-        public void RenamingAnotherItemKeepsTheShownItemsName()
-        {
-            PropertiesSingleLuminaireControlT16 SingleT16 = new PropertiesSingleLuminaireControlT16();
-            PropertiesSingleLuminaireControlLED SingleLED = new PropertiesSingleLuminaireControlLED();
-            PropertiesSystemChannelControlT16 ChannelT16 = new PropertiesSystemChannelControlT16();
-            PropertiesSystemChannelControlLED ChannelLED = new PropertiesSystemChannelControlLED();
-            using (Show(SingleT16, SingleLED, ChannelT16, ChannelLED))
-            {
-                SingleLuminaireDataT16 A = new SingleLuminaireDataT16 { sName = "A" };
-                SingleLuminaireDataLED B = new SingleLuminaireDataLED { sName = "B" };
-                SystemChannelDataT16 C = new SystemChannelDataT16 { sName = "C" };
-                SystemChannelDataLED D = new SystemChannelDataLED { sName = "D" };
-                SingleT16.SetData(A, Products);
-                SingleLED.SetData(B, Products);
-                ChannelT16.SetData(C, Products);
-                ChannelLED.SetData(D, Products, false);
-
-                foreach (object Renamed in new object[] { new SingleLuminaireDataLED { sName = "E" }, new SingleLuminaireDataT16 { sName = "F" },
-                                                          new SystemChannelDataLED { sName = "G" }, new SystemChannelDataT16 { sName = "H" } })
-                    NameChanged(Renamed);
-
-                Assert.Equal("A B C D", string.Join(" ", A.sName, B.sName, C.sName, D.sName));
+                Assert.Equal("A B C D E F G H", string.Join(" ", A.sName, B.sName, C.sName, D.sName, E.sName, F.sName, G.sName, H.sName));
             }
         }
 
