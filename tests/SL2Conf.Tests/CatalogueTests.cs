@@ -63,10 +63,16 @@ namespace SL2Conf.Tests
                     foreach (ProductSingleOptikData Optik in Products.GetProductSingleOptiks(LightColor, SC))
                         foreach (ProductSingleLuminaireDataBase Luminaire in Products.GetProductSingleLuminaires(SC, LightColor, Optik, 0))
                             foreach (ProductSingleVIVADimTypeData Dim in Products.GetProductSingleVIVAType(Luminaire).ProductSingleVIVADimTypes)
-                                IDs.Add(Products.GetProductSingleProductID(new SingleLuminaireDataLED { SC = SC, Optik = Optik, iWattage = Luminaire.iWattage, VIVADimType = Dim, ProductLightLightColorTypeData = LightColor }));
+                                IDs.Add(Products.GetProductSingleProductID(new SingleLuminaireDataLED { SC = SC, Optik = Optik, iWattage = Luminaire.iWattage, VIVAType = Luminaire.VIVAType, VIVADimType = Dim, ProductLightLightColorTypeData = LightColor }));
             }
             Assert.Equal(20, IDs.Count);
             Assert.DoesNotContain("VIVA Dummy", IDs);
+
+            // An LED luminaire that differs from another only in its VIVA type has its own number.
+            ProductSingleLuminaireDataLED[] Led = Products.ProductSingleLuminaires.OfType<ProductSingleLuminaireDataLED>().Where(l => l.VIVADimType.sID == "NONE").ToArray();
+            Led[1].LightLightColor = Led[0].LightLightColor;
+            Led[1].VIVAType = new ProductSingleVIVATypeData("LED 2");
+            Assert.Equal(Led[1].sID, Products.GetProductSingleProductID(new SingleLuminaireDataLED { SC = Led[1].SC, Optik = Led[1].Optik, iWattage = Led[1].iWattage, VIVAType = Led[1].VIVAType, VIVADimType = Led[1].VIVADimType, ProductLightLightColorTypeData = Led[1].LightLightColor }));
         }
 
         // A 12.5 m T16 row has candidates of equal length in several wattages, so the results

@@ -8,6 +8,7 @@ using Draviza.SL2Conf;
 using Draviza.SL2Conf.Data;
 using Draviza.SL2Conf.Product;
 using Draviza.Translation;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using SL2Conf.Data;
@@ -201,6 +202,50 @@ namespace SL2Conf.Tests
             Assert.EndsWith(Found[1], Found[0]);
         }
 
+        // A T16 channel's emergency bars counted in its panel but not applied stay out of the
+        // channel, and showing it again shows what it holds.
+        [Fact]
+        public void UnappliedEmergencyCountStaysOutOfTheChannel()
+        {
+            Assert.Equal(new[] { "1", "0 0" }, Fresh.Program(() =>
+            {
+                using (OpenedProject Project = new OpenedProject())
+                {
+                    Project.Click(Project.Node("L1-1"));
+                    UltraComboEditor Emergency = (UltraComboEditor)Project.Properties.Controls.Find("cbEmergency", true)[0];
+                    UltraNumericEditor Count = (UltraNumericEditor)Project.Properties.Controls.Find("tbEmgCount", true)[0];
+                    Emergency.SelectedItem = Emergency.Items.Cast<ValueListItem>().First(Item => Item.DisplayText == "EB");
+                    Count.Value = 1;
+                    string sEntered = Count.Value.ToString();
+                    Project.Click(Project.Node("L1-2"));
+                    Project.Click(Project.Node("L1-1"));
+                    return new[] { sEntered, ((SystemChannelDataBase)Project.Node("L1-1").objValue).iEmgCount + " " + Count.Value };
+                }
+            }));
+        }
+
+        // A catalogue that fails to load at the start is reported, not passed over.
+        [Fact]
+        public void CatalogueThatFailsToLoadIsReported()
+        {
+            Assert.Equal(1, Fresh.Program(() =>
+            {
+                string sBroken = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+                File.WriteAllText(sBroken, "<Parts>");
+                OpenedProject.Sample();
+                typeof(ProjectControl).Assembly.GetType("Draviza.SL2Conf.SL2ConfConst").GetField("_sProductDataFile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, sBroken);
+                using (Answering Answer = new Answering(DialogResult.OK))
+                using (Form Form = new Form())
+                {
+                    Form.Controls.Add(new ProjectControl());
+                    Form.Show();
+                    Application.DoEvents();
+                    File.Delete(sBroken);
+                    return Answer.iAnswered;
+                }
+            }));
+        }
+
         // File › Open of a .sl2 file, an edit, File › Save: the change goes into the file opened.
         [Fact]
         public void SaveAfterOpenWritesTheFileOpened()
@@ -281,12 +326,13 @@ namespace SL2Conf.Tests
     internal sealed class Answering : IDisposable
     {
         private readonly Timer Timer = new Timer { Interval = 100 };
+        public int iAnswered;
 
         public Answering(DialogResult Answer)
         {
             Timer.Tick += (s, e) =>
             {
-                foreach (Form Dialog in Application.OpenForms.Cast<Form>().Where(Form => Form.Modal).ToArray()) Dialog.DialogResult = Answer;
+                foreach (Form Dialog in Application.OpenForms.Cast<Form>().Where(Form => Form.Modal).ToArray()) { iAnswered++; Dialog.DialogResult = Answer; }
             };
             Timer.Start();
         }

@@ -106,6 +106,11 @@ namespace SL2Conf.Tests
 
                 Assert.Equal("A B C D E F G H", string.Join(" ", A.sName, B.sName, C.sName, D.sName, E.sName, F.sName, G.sName, H.sName));
             }
+
+            // Disposed with their window, the panels no longer hear the tree.
+            Delegate Handlers = (Delegate)typeof(ProjectControl).GetField("_TreeNodeNameChanged", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Control[] Panels = { SystemT16, SystemLED, CornerT16, CornerLED, SingleT16, SingleLED, ChannelT16, ChannelLED };
+            Assert.DoesNotContain(Handlers == null ? new Delegate[0] : Handlers.GetInvocationList(), Handler => Panels.Contains(Handler.Target));
         }
 
         // A channel just added with "Add Channel" has no colour yet; every colour the user picks offers channels.
@@ -177,6 +182,14 @@ namespace SL2Conf.Tests
                 Click(Panel, "btApplyCalculation");
 
                 Assert.Equal(sOptik, Corner.Optik.sID);
+
+                // With no end-cap set for the result (a catalogue with framed ones only), Apply
+                // Calculation leaves the applied corner as it was.
+                Products.GetProductSystemEndSetTypes(LightTechnology.Led)[0].iFrame = 1;
+                Click(Panel, "btCalculate");
+                Click(Panel, "btApplyCalculation");
+
+                Assert.Equal(sOptik + " 2", Corner.Optik.sID + " " + Corner.SystemLuminaires.Count);
             }
         }
 

@@ -140,5 +140,23 @@ namespace SL2Conf.Tests
             Assert.Equal("44000201x1", Rows(Area.SummaryBracketTypes, r => r.GetSapNumber(), r => r.iCount));
             Assert.Equal("44000101x6", Rows(Area.SummarySuspensionTypes, r => r.GetSapNumber(), r => r.iCount));
         }
+
+        // A T16 luminaire's emergency bars, one here, are shared over its channels as the parts
+        // list does it, and each channel's bars are booked as its own: 28 W bars (one of them EB)
+        // for the 28 W channel, a 54 W bar for the 54 W one.
+        [Fact]
+        public void SharedEmergencyBarsKeepEachChannelsBar()
+        {
+            ProductRootData Products = Catalogue();
+            Data.SystemLuminaireDataT16 Luminaire = new Data.SystemLuminaireDataT16 { iCount = 1, VIVAEmgType = new ProductSystemVIVAEmgTypeData("EB") };
+            foreach (int[] Channel in new[] { new[] { 28, 2 }, new[] { 54, 1 } })
+                Luminaire.AddSystemChannel(new Data.SystemChannelDataT16 { iWattage = Channel[0], iCount = Channel[1], Unit = new ProductSystemUnitData(1), VIVAType = Products.GetProductSystemVIVAType(Channel[0]) });
+            int iEmgCount = 1;
+
+            global::SL2Conf.Result.ResultSystemLuminaireData Result = new global::SL2Conf.Result.ResultSystemLuminaireData("L");
+            Result.CalculateSystemBarVIVAs(Luminaire, Products, ref iEmgCount);
+
+            Assert.Equal("43000013x1 43000015x1 43000029x1", Rows(Result.ResultSystemBarVIVAs.OrderBy(r => r.GetSapNumber()), r => r.GetSapNumber(), r => r.iCount));
+        }
     }
 }

@@ -235,6 +235,9 @@ namespace Draviza.SL2Conf
 			}
 			catch (Exception ex)
 			{
+				// As LoadData reports a file that fails to load.
+				TranslationData translationData = new TranslationData(this.Name);
+				System.Windows.Forms.MessageBox.Show(translationData.Translate("msgLoadFileError", "Failed to load File.") + "\n\n" + ex.Message, SL2ConfConst.sApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 

@@ -1112,6 +1112,11 @@ namespace Draviza.SL2Conf
         {
             try
             {
+                // As in the system luminaire panel, results without an end-cap set or mounting to
+                // apply leave the luminaire as it was.
+                if (this.lvChannel.Items.Count > 0 && this.arCompactedResultSystemChannels.Count > 0 && (this.cbEndSetType.SelectedItem == null || this.cbMontageEx.SelectedItem == null))
+                    return;
+
                 // The luminaire is cleared before the result check. With no results it stays
                 // cleared, and the event at the end still reports it.
                 this.CornerLuminaire.Clear();

@@ -1225,6 +1225,11 @@ namespace Draviza.SL2Conf
         {
             try
             {
+                // As in the LED panel, results without an end-cap set or mounting to apply leave
+                // the luminaire as it was.
+                if ((lvChannel.Items.Count > 0) && (arCompactedResultSystemChannels.Count > 0) && (cbEndSetType.SelectedItem == null || cbMontageEx.SelectedItem == null))
+                    return;
+
                 CornerLuminaire.Clear();
 
                 if ((lvChannel.Items.Count > 0) && (arCompactedResultSystemChannels.Count > 0))
@@ -1659,6 +1664,11 @@ namespace Draviza.SL2Conf
 
         protected override void Dispose(bool bDisposing)
         {
+            // Unsubscribed here, or the long-lived event sources would keep the disposed panel and still call it.
+            if (bDisposing)
+            {
+                ProjectControl.TreeNodeNameChanged -= UpdateCornerLuminaireName;
+            }
             if (bDisposing && (components != null))
             {
                 components.Dispose();

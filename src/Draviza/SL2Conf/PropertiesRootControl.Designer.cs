@@ -12,6 +12,11 @@ namespace Draviza.SL2Conf
     /// <param name="bDisposing">true if managed resources should be disposed; otherwise, false.</param>
     protected override void Dispose(bool bDisposing)
     {
+        // Unsubscribed here, or the long-lived event sources would keep the disposed panel and still call it.
+        if (bDisposing)
+        {
+            if (Localization != null) Localization.LanguageChanged -= LanguageChanged;
+        }
       if (bDisposing && (components != null))
       {
         components.Dispose();

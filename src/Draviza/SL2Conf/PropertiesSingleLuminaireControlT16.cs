@@ -1040,6 +1040,12 @@ namespace Draviza.SL2Conf
         /// <param name="disposing">True, wenn verwaltete Ressourcen gel÷scht werden sollen; andernfalls False.</param>
         protected override void Dispose(bool disposing)
         {
+            // Unsubscribed here, or the long-lived event sources would keep the disposed panel and still call it.
+            if (disposing)
+            {
+                if (Localization != null) Localization.LanguageChanged -= LanguageChanged;
+                ProjectControl.TreeNodeNameChanged -= UpdateSingleLuminaireName;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

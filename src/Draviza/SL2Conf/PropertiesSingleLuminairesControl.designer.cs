@@ -13,6 +13,11 @@ namespace Draviza.SL2Conf
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            // Unsubscribed here, or the long-lived event sources would keep the disposed panel and still call it.
+            if (disposing)
+            {
+                if (Localization != null) Localization.LanguageChanged -= LanguageChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -96,6 +96,15 @@ namespace Draviza.SL2Conf
 
         protected override void Dispose( bool bDisposing )
         {
+            // Unsubscribed here, or the long-lived event sources would keep the disposed panel and still call it.
+            if (bDisposing)
+            {
+                if (Localization != null) Localization.LanguageChanged -= LanguageChanged;
+                ProjectControl.SystemChannelMontageTemplate -= SetSystemChannelMontageTemplate;
+                ProjectControl.SystemLuminaireEmergencyTemplate -= SetSystemLuminaireEmergencyTemplate;
+                ProjectControl.CornerLuminaireEmergencyTemplate -= SetCornerLuminaireEmergencyTemplate;
+                ProjectControl.TreeNodeNameChanged -= UpdateSystemChannelName;
+            }
             if( bDisposing )
             {
                 if (components != null)
@@ -1479,8 +1488,8 @@ namespace Draviza.SL2Conf
                 }
 
                 // If the remembered channel is no longer offered, the first channel is taken. With
-                // nothing remembered, no channel is selected.
-                if (selectedChannelData != null && cbChannel.SelectedIndex == -1)
+                // nothing remembered, or nothing offered, no channel is selected.
+                if (selectedChannelData != null && cbChannel.SelectedIndex == -1 && cbChannel.Items.Count > 0)
                 {
                     cbChannel.SelectedIndex = 0;
                 }

@@ -6,6 +6,15 @@ namespace Draviza.SL2Conf
 
         protected override void Dispose(bool bDisposing)
         {
+            // Unsubscribed here, or the long-lived event sources would keep the disposed panel and still call it.
+            if (bDisposing)
+            {
+                if (Localization != null) Localization.LanguageChanged -= LanguageChanged;
+                ProjectControl.SystemChannelMontageTemplate -= SetSystemChannelMontageTemplate;
+                ProjectControl.SystemLuminaireEmergencyTemplate -= SetSystemLuminaireEmergencyTemplate;
+                ProjectControl.CornerLuminaireEmergencyTemplate -= SetCornerLuminaireEmergencyTemplate;
+                ProjectControl.TreeNodeNameChanged -= UpdateSystemChannelName;
+            }
             if ( bDisposing && (components != null) )
             {
                 components.Dispose();

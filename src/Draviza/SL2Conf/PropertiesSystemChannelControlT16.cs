@@ -125,14 +125,14 @@ namespace Draviza.SL2Conf
 
                         if ( this.iSystemLuminaireEmgCount > 0 || this.iCornerLuminaireEmgCount > 0 )
                         {
-                            if ( this.SystemChannel.iEmgCount == 0 )
+                            if ( this.iEmgCount == 0 )
                             {
                                 tbEmgCount.Value = 0;
                             }
                         }
                         else if ( this.iSystemLuminaireEmgCount == 0 && this.iCornerLuminaireEmgCount == 0 )
                         {
-                            if ( this.SystemChannel.iEmgCount == 0 )
+                            if ( this.iEmgCount == 0 )
                             {
                                 tbEmgCount.Value = 0;
                             }
@@ -145,7 +145,7 @@ namespace Draviza.SL2Conf
 
                         // Assigning tbEmgCount.Value raises tbEmgCount_ValueChanged when the value
                         // changes, which calls this method again.
-                        tbEmgCount.Value = SystemChannel.iEmgCount;
+                        tbEmgCount.Value = iEmgCount;
 
                         // With an emergency type chosen, Apply stays disabled until at least one
                         // emergency bar is entered.
@@ -359,6 +359,7 @@ namespace Draviza.SL2Conf
                     // previous maximum. For example, 3 channels with a unit iUnit of 2 give 6 bars
                     // in total and allow at most 6 emergency bars.
                     tbEmgCount.MaxValue = ((Int32)tbCount.Value * SystemChannel.Unit.iUnit);
+                    iEmgCount = SystemChannel.iEmgCount;
                     tbEmgCount.Value = SystemChannel.iEmgCount;
 
                     // The order of the selections below follows the cascade of ValueChanged
@@ -933,13 +934,13 @@ namespace Draviza.SL2Conf
 
                     if ( eVIVAEmgType.sID == "NONE" )
                     {
-                        // A "NONE" type shows 0 bars. Any other type shows the item's stored
-                        // count, which tbEmgCount_ValueChanged kept.
+                        // A "NONE" type shows 0 bars. Any other type shows the count entered,
+                        // which tbEmgCount_ValueChanged kept.
                         tbEmgCount.Value = 0;
                     }
                     else
                     {
-                        tbEmgCount.Value = SystemChannel.iEmgCount;
+                        tbEmgCount.Value = iEmgCount;
                     }
 
                     EnableControls();
@@ -954,13 +955,12 @@ namespace Draviza.SL2Conf
         {
             try
             {
-                // Only positive counts are written back to SystemChannel.iEmgCount. The forced 0
-                // shown for a "NONE" emergency type therefore keeps the stored count, and
-                // cbEmergency_ValueChanged restores it when another type is picked. This writes to
-                // the item before Apply is pressed.
+                // Only positive counts are kept in iEmgCount. The forced 0 shown for a "NONE"
+                // emergency type therefore keeps the count entered, and cbEmergency_ValueChanged
+                // restores it when another type is picked. The item takes it only at Apply.
                 if ( (Int32)tbEmgCount.Value > 0 )
                 {
-                    SystemChannel.iEmgCount = (Int32)tbEmgCount.Value;
+                    iEmgCount = (Int32)tbEmgCount.Value;
                 }
 
                 EnableControls();
@@ -1108,6 +1108,8 @@ namespace Draviza.SL2Conf
         /// </summary>
         private Int32 iSystemLuminaireEmgCount = 0;
         private Int32 iCornerLuminaireEmgCount = 0;
+        // The emergency bar count entered since the item was loaded; Apply stores it in the item.
+        private Int32 iEmgCount = 0;
     }
 
 }

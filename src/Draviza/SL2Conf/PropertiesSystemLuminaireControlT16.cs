@@ -876,6 +876,11 @@ namespace Draviza.SL2Conf
         {
             try
             {
+                // As in the LED panel, results without an end-cap set or mounting to apply leave
+                // the luminaire as it was.
+                if ((lvChannel.Items.Count > 0) && (arCompactedResultSystemChannels.Count > 0) && (cbEndSetType.SelectedItem == null || cbMontageEx.SelectedItem == null))
+                    return;
+
                 // Channels are cleared up front, so applying without a result leaves the luminaire
                 // with no channels and updates only its name and count.
                 SystemLuminaire.ClearSystemChannels();
@@ -1197,6 +1202,12 @@ namespace Draviza.SL2Conf
 
         protected override void Dispose(bool bDisposing)
         {
+            // Unsubscribed here, or the long-lived event sources would keep the disposed panel and still call it.
+            if (bDisposing)
+            {
+                if (Localization != null) Localization.LanguageChanged -= LanguageChanged;
+                ProjectControl.TreeNodeNameChanged -= UpdateSystemLuminaireName;
+            }
             if (bDisposing && (components != null))
             {
                 components.Dispose();

@@ -24,6 +24,11 @@ namespace Draviza.SL2Conf
         // Windows Form Designer generated code 
         protected override void Dispose(bool bDisposing)
         {
+            // Unsubscribed here, or the long-lived event sources would keep the disposed panel and still call it.
+            if (bDisposing)
+            {
+                if (Localization != null) Localization.LanguageChanged -= LanguageChanged;
+            }
             // Managed resources are released only when bDisposing is true; components may be null.
             if (bDisposing && (components != null))
             {

@@ -629,81 +629,78 @@ namespace SL2Conf.Result
         }
         else
         {
-          // check for available emergency arrangements
-          int iChannelCount = 0;
-          foreach (SystemChannelDataT16 SystemChannelItem in SystemLuminaire.SystemChannels)
+          // check for available emergency arrangements, channel by channel, so that each
+          // channel's bars are booked as its own product
+          foreach (SystemChannelDataT16 SystemChannel in SystemLuminaire.SystemChannels)
           {
-            iChannelCount += SystemLuminaire.iCount * SystemChannelItem.Unit.iUnit * SystemChannelItem.iCount;
-          }
+            int iChannelCount = SystemLuminaire.iCount * SystemChannel.Unit.iUnit * SystemChannel.iCount;
 
-          if (iChannelCount > 0)
-          {
-            int iRegCount;
-            int iEmgCount;
-
-            // Only the first channel is used as the template for both the regular and the
-            // emergency bar, so every channel's bars are counted as that channel's product.
-            SystemChannelDataT16 SystemChannel = (SystemChannelDataT16)SystemLuminaire.SystemChannels[0];
-            // A zero counter is handled in the branch above, so here only a negative counter
-            // reaches the else branch. In that case every bar is regular.
-            if (iEntireEmgCount > 0)
+            if (iChannelCount > 0)
             {
-              // single emg arrangement for full system
-              if (iEntireEmgCount > iChannelCount)
+              int iRegCount;
+              int iEmgCount;
+
+              // A zero counter is handled in the branch above, so here only a negative counter
+              // reaches the else branch. In that case every bar is regular.
+              if (iEntireEmgCount > 0)
               {
-                iRegCount = 0;
-                iEmgCount = iChannelCount;
+                // single emg arrangement for full system
+                if (iEntireEmgCount > iChannelCount)
+                {
+                  iRegCount = 0;
+                  iEmgCount = iChannelCount;
+                }
+                else
+                {
+                  iRegCount = iChannelCount - iEntireEmgCount;
+                  iEmgCount = iEntireEmgCount;
+                }
+                // calculate remaining emg count
+                if (iEntireEmgCount > iChannelCount)
+                {
+                  iEntireEmgCount = iEntireEmgCount - iChannelCount;
+                }
+                else
+                {
+                  iEntireEmgCount = 0;
+                }
               }
               else
               {
-                iRegCount = iChannelCount - iEntireEmgCount;
-                iEmgCount = iEntireEmgCount;
+                // emg arrangements per channel
+                iRegCount = iChannelCount;
+                iEmgCount = 0;
               }
-              // calculate remaining emg count
-              if (iEntireEmgCount > iChannelCount)
-              {
-                iEntireEmgCount = iEntireEmgCount - iChannelCount;
-              }
-              else
-              {
-                iEntireEmgCount = 0;
-              }
-            }
-            else
-            {
-              // emg arrangements per channel
-              iRegCount = iChannelCount;
-              iEmgCount = 0;
-            }
 
-            // add regular part
-            if (iRegCount > 0)
-            {
-              SystemChannelDataT16 SystemChannelReg = (SystemChannelDataT16)(SystemChannel.Clone());
-              SystemChannelReg.VIVAEmgType = new ProductSystemVIVAEmgTypeData("NONE");
-              ProductSystemBarT16Data ProductSystemBarReg = ProductRoot.GetProductSystemBarVIVA(SystemChannelReg);
-              if (ProductSystemBarReg != null)
+              // add regular part
+              if (iRegCount > 0)
               {
-                ResultSystemBarVIVAData ResultSystemBarReg = new ResultSystemBarVIVAData(iRegCount, 0, ProductSystemBarReg);
-                this.AddResultSystemBarVIVA(ResultSystemBarReg);
+                SystemChannelDataT16 SystemChannelReg = (SystemChannelDataT16)(SystemChannel.Clone());
+                SystemChannelReg.VIVAEmgType = new ProductSystemVIVAEmgTypeData("NONE");
+                ProductSystemBarT16Data ProductSystemBarReg = ProductRoot.GetProductSystemBarVIVA(SystemChannelReg);
+                if (ProductSystemBarReg != null)
+                {
+                  ResultSystemBarVIVAData ResultSystemBarReg = new ResultSystemBarVIVAData(iRegCount, 0, ProductSystemBarReg);
+                  this.AddResultSystemBarVIVA(ResultSystemBarReg);
+                }
               }
-            }
 
-            // add emergency part
-            if (iEmgCount > 0)
-            {
-              SystemChannelDataT16 SystemChannelEmg = (SystemChannelDataT16)(SystemChannel.Clone());
-              SystemChannelEmg.VIVAEmgType = new ProductSystemVIVAEmgTypeData(SystemLuminaire.VIVAEmgType);
-              ProductSystemBarT16Data ProductSystemBarEmg = ProductRoot.GetProductSystemBarVIVA(SystemChannelEmg);
-              if (ProductSystemBarEmg != null)
+              // add emergency part
+              if (iEmgCount > 0)
               {
-                ResultSystemBarVIVAData ResultSystemBarEmg = new ResultSystemBarVIVAData(iEmgCount, 0, ProductSystemBarEmg);
-                this.AddResultSystemBarVIVA(ResultSystemBarEmg);
-              }
-              else
-              {
-                // continue in next area (maybe made up with multiple luminaires in same result)
-                iEntireEmgCount = iEntireEmgCount + iEmgCount;
+                SystemChannelDataT16 SystemChannelEmg = (SystemChannelDataT16)(SystemChannel.Clone());
+                SystemChannelEmg.VIVAEmgType = new ProductSystemVIVAEmgTypeData(SystemLuminaire.VIVAEmgType);
+                ProductSystemBarT16Data ProductSystemBarEmg = ProductRoot.GetProductSystemBarVIVA(SystemChannelEmg);
+                if (ProductSystemBarEmg != null)
+                {
+                  ResultSystemBarVIVAData ResultSystemBarEmg = new ResultSystemBarVIVAData(iEmgCount, 0, ProductSystemBarEmg);
+                  this.AddResultSystemBarVIVA(ResultSystemBarEmg);
+                }
+                else
+                {
+                  // continue in next area (maybe made up with multiple luminaires in same result)
+                  iEntireEmgCount = iEntireEmgCount + iEmgCount;
+                }
               }
             }
           }
@@ -817,77 +814,76 @@ namespace SL2Conf.Result
         }
         else
         {
-          // check for available emergency arrangements
-          int iChannelCount = 0;
-          foreach (SystemChannelDataBase SystemChannelItem in SystemLuminaire.SystemChannels)
+          // check for available emergency arrangements, channel by channel, so that each
+          // channel's bars are booked as its own product
+          foreach (SystemChannelDataBase SystemChannelBase in SystemLuminaire.SystemChannels)
           {
-            iChannelCount += SystemLuminaire.iCount * ((SystemChannelDataT16)SystemChannelItem).Unit.iUnit * SystemChannelItem.iCount;
-          }
+            int iChannelCount = SystemLuminaire.iCount * ((SystemChannelDataT16)SystemChannelBase).Unit.iUnit * SystemChannelBase.iCount;
 
-          if (iChannelCount > 0)
-          {
-            int iRegCount;
-            int iEmgCount;
-
-            SystemChannelDataBase SystemChannelBase = SystemLuminaire.SystemChannels[0];
-            if (iEntireEmgCount > 0)
+            if (iChannelCount > 0)
             {
-              // single emg arrangement for full system
-              if (iEntireEmgCount > iChannelCount)
+              int iRegCount;
+              int iEmgCount;
+
+              if (iEntireEmgCount > 0)
               {
-                iRegCount = 0;
-                iEmgCount = iChannelCount;
+                // single emg arrangement for full system
+                if (iEntireEmgCount > iChannelCount)
+                {
+                  iRegCount = 0;
+                  iEmgCount = iChannelCount;
+                }
+                else
+                {
+                  iRegCount = iChannelCount - iEntireEmgCount;
+                  iEmgCount = iEntireEmgCount;
+                }
+                // calculate remaining emg count
+                if (iEntireEmgCount > iChannelCount)
+                {
+                  iEntireEmgCount = iEntireEmgCount - iChannelCount;
+                }
+                else
+                {
+                  iEntireEmgCount = 0;
+                }
               }
               else
               {
-                iRegCount = iChannelCount - iEntireEmgCount;
-                iEmgCount = iEntireEmgCount;
+                // emg arrangements per channel
+                iRegCount = iChannelCount;
+                iEmgCount = 0;
               }
-              // calculate remaining emg count
-              if (iEntireEmgCount > iChannelCount)
-              {
-                iEntireEmgCount = iEntireEmgCount - iChannelCount;
-              }
-              else
-              {
-                iEntireEmgCount = 0;
-              }
-            }
-            else
-            {
-              // emg arrangements per channel
-              iRegCount = iChannelCount;
-              iEmgCount = 0;
-            }
 
-            // add regular part
-            if (iRegCount > 0)
-            {
-              SystemChannelDataT16 SystemChannel = (SystemChannelDataT16)(SystemChannelBase.Clone());
-              SystemChannel.VIVAEmgType = new ProductSystemVIVAEmgTypeData("NONE");
-              ProductSystemBarT16Data ProductSystemBarReg = ProductRoot.GetProductSystemBarVIVADummy(SystemChannel, false);
-              if (ProductSystemBarReg != null)
+              // add regular part
+              if (iRegCount > 0)
               {
-                ResultSystemBarVIVADummyData ResultSystemBarReg = new ResultSystemBarVIVADummyData(iRegCount, 0, ProductSystemBarReg);
-                this.AddResultSystemBarVIVADummy(ResultSystemBarReg);
+                SystemChannelDataT16 SystemChannel = (SystemChannelDataT16)(SystemChannelBase.Clone());
+                SystemChannel.VIVAEmgType = new ProductSystemVIVAEmgTypeData("NONE");
+                ProductSystemBarT16Data ProductSystemBarReg = ProductRoot.GetProductSystemBarVIVADummy(SystemChannel, false);
+                if (ProductSystemBarReg != null)
+                {
+                  ResultSystemBarVIVADummyData ResultSystemBarReg = new ResultSystemBarVIVADummyData(iRegCount, 0, ProductSystemBarReg);
+                  this.AddResultSystemBarVIVADummy(ResultSystemBarReg);
+                }
               }
-            }
 
-            // add emergency part
-            if (iEmgCount > 0)
-            {
-              SystemChannelDataT16 SystemChannel = (SystemChannelDataT16)(SystemChannelBase.Clone());
-              SystemChannel.VIVAEmgType = new ProductSystemVIVAEmgTypeData(SystemLuminaire.VIVAEmgType);
-              ProductSystemBarT16Data ProductSystemBarEmg = ProductRoot.GetProductSystemBarVIVADummy(SystemChannel, true);
-              if (ProductSystemBarEmg != null)
+              // add emergency part
+              if (iEmgCount > 0)
               {
-                ResultSystemBarVIVADummyData ResultSystemBarEmg = new ResultSystemBarVIVADummyData(iEmgCount, 0, ProductSystemBarEmg);
-                this.AddResultSystemBarVIVADummy(ResultSystemBarEmg);
-              }
-              else
-              {
-                // continue in next area (maybe made up with multiple luminaires in same result)
-                iEntireEmgCount = iEntireEmgCount + iEmgCount;
+                SystemChannelDataT16 SystemChannel = (SystemChannelDataT16)(SystemChannelBase.Clone());
+                SystemChannel.VIVAEmgType = new ProductSystemVIVAEmgTypeData(SystemLuminaire.VIVAEmgType);
+                ProductSystemBarT16Data ProductSystemBarEmg = ProductRoot.GetProductSystemBarVIVADummy(SystemChannel, true);
+                if (ProductSystemBarEmg != null)
+                {
+                  ResultSystemBarVIVADummyData ResultSystemBarEmg = new ResultSystemBarVIVADummyData(iEmgCount, 0, ProductSystemBarEmg);
+                  this.AddResultSystemBarVIVADummy(ResultSystemBarEmg);
+                }
+                else
+                {
+                  // continue in next area (maybe made up with multiple luminaires in same result)
+                  iEntireEmgCount = iEntireEmgCount + iEmgCount;
+                }
               }
             }
           }

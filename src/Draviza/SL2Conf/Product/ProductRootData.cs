@@ -1525,9 +1525,10 @@ namespace Draviza.SL2Conf.Product
 		{
 			foreach (ProductSingleLuminaireDataBase listitem in this.ProductSingleLuminaires)
 			{
-				// VIVAType and EmgType are not compared here, so the first part matching optic,
-				// class, frame, dim type and wattage supplies the ID.
-				if (listitem.Optik == singleLuminairDataBase.Optik && listitem.SC == singleLuminairDataBase.SC && listitem.iFrame == singleLuminairDataBase.iFrame && listitem.VIVADimType == singleLuminairDataBase.VIVADimType && listitem.iWattage == singleLuminairDataBase.iWattage)
+				// EmgType is not compared here: the LED panel, the only caller, offers no emergency
+				// choice, so the first part matching optic, class, frame, VIVA type, dim type and
+				// wattage supplies the ID.
+				if (listitem.Optik == singleLuminairDataBase.Optik && listitem.SC == singleLuminairDataBase.SC && listitem.iFrame == singleLuminairDataBase.iFrame && listitem.VIVAType == singleLuminairDataBase.VIVAType && listitem.VIVADimType == singleLuminairDataBase.VIVADimType && listitem.iWattage == singleLuminairDataBase.iWattage)
 				{
 					// An LED selection also needs a matching light colour. A T16 selection accepts
 					// only T16 parts, so a T16 request never returns an LED ID.
