@@ -1667,6 +1667,7 @@ namespace Draviza.SL2Conf
             // Unsubscribed here, or the long-lived event sources would keep the disposed panel and still call it.
             if (bDisposing)
             {
+                if (Localization != null) Localization.LanguageChanged -= LanguageChanged;
                 ProjectControl.TreeNodeNameChanged -= UpdateCornerLuminaireName;
             }
             if (bDisposing && (components != null))
