@@ -49,11 +49,16 @@ namespace SL2Conf.Tests
             Application.DoEvents();
         }
 
-        // Raises TreeNodeNameChanged (ProjectControl's private backing field) as a rename or a channel delete raises it.
+        // The handlers of TreeNodeNameChanged (ProjectControl's private backing field).
+        private static TreeNodeNameChangedHandler NameChangedHandlers()
+        {
+            return (TreeNodeNameChangedHandler)typeof(ProjectControl).GetField("_TreeNodeNameChanged", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        // Raises TreeNodeNameChanged as a rename or a channel delete raises it.
         private static void NameChanged(object Item)
         {
-            TreeNodeNameChangedHandler Handlers = (TreeNodeNameChangedHandler)typeof(ProjectControl).GetField("_TreeNodeNameChanged", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Handlers(null, new TreeNodeEventArgs(Item, null, null, Item));
+            NameChangedHandlers()(null, new TreeNodeEventArgs(Item, null, null, Item));
         }
 
         // Raises SystemChannelMontageTemplate (ProjectControl's private backing field) as selecting a
@@ -108,7 +113,7 @@ namespace SL2Conf.Tests
             }
 
             // Disposed with their window, the panels no longer hear the tree.
-            Delegate Handlers = (Delegate)typeof(ProjectControl).GetField("_TreeNodeNameChanged", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Delegate Handlers = NameChangedHandlers();
             Control[] Panels = { SystemT16, SystemLED, CornerT16, CornerLED, SingleT16, SingleLED, ChannelT16, ChannelLED };
             Assert.DoesNotContain(Handlers == null ? new Delegate[0] : Handlers.GetInvocationList(), Handler => Panels.Contains(Handler.Target));
         }
